@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace Thermal_Calculator.Estruturas
+{
+    /// <summary>
+    /// Product composition keyed by Substância instance, so lookups use reference equality unless
+    /// Substância overrides it.
+    /// </summary>
+    public class Produtos
+    {
+        public Dictionary<Substância, double> Composição_kmol { get; set; }
+        public Dictionary<Substância, double> Composição_kg   { get; set; }
+        public double Temperatura { get; set; }
+
+    }
+}

@@ -1,0 +1,25 @@
+namespace Thermal_Calculator.Estruturas
+{
+    /// <summary>
+    /// Nested types wrap a Substância for each air species.
+    /// </summary>
+    public class SubstanciasAr
+    {
+
+        public class N2
+        {
+            public Substância Substância { get; set; }
+        }
+
+        public class O2
+        {
+            public Substância Substância { get; set; }
+
+        }
+
+        public class NitrogenioMonoatomico
+        {
+            public Substância Substância { get; set; }
+        }
+    }
+}

@@ -10,13 +10,16 @@ using System.Collections.Generic;
 
 namespace Thermal_Calculator
 {
+    /// <summary>
+    /// MisturaGasesPage.xaml
+    /// </summary>
     public partial class MisturaGasesPage : Page
     {
         /// <summary>
         /// Collects the report data for every calculation on this page; the Passo_a_Passo window
         /// reads it back from the temporary report file.
         /// </summary>
-        Relatorio.Mistura_gases.Passo_a_passo Passo_A_PassoObj = new Relatorio.Mistura_gases.Passo_a_passo();
+        Métodos.Relatorio.Mistura_gases.Passo_a_passo Passo_A_PassoObj = new Métodos.Relatorio.Mistura_gases.Passo_a_passo();
         Misturas MisturasObj = new Misturas();
 
         /// <summary>

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Automation;
-using Thermal_Calculator.Banco_de_dados.Interpolações;
+using static Thermal_Calculator.Banco_de_dados.Interpolações;
 using Thermal_Calculator.Métodos;
 using Thermal_Calculator.Métodos.Relatorio;
 using Thermal_Calculator.Métodos.Relatorio.Combustão;
@@ -18,6 +18,9 @@ using Thermal_Calculator.Manipular_Arquivos;
 
 namespace Thermal_Calculator
 {
+    /// <summary>
+    /// Thermal Calculator
+    /// </summary>
     public partial class Tecnologia_do_Calor_P2 : Window
     {
         private Água TabelaAgua = new Água();

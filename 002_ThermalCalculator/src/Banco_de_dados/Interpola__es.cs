@@ -7,6 +7,21 @@ using System.Xml.Linq;
 
 namespace Thermal_Calculator.Banco_de_dados
 {
+    /// <summary>
+    ///     <strong>
+    ///       Interpolações
+    ///     </strong>
+    ///     <summary>
+    ///       Para interpolar uma tabela, salvo em arquivos tipo xml, pasta BancoDeDados
+    ///       <br>
+    ///         Cria um dicionário que faz a interpolação linear entre dois pontos
+    ///     </br>
+    ///     </summary>
+    ///     <br></br>
+    /// 
+    /// <br></br>
+    ///     <strong>Cada item da tabela é chamada com sua propriedade, ex: "Temperatura, Entalpia, Pr ..."  </strong>
+    /// </summary>
     class Interpolações
     {
 

@@ -4,6 +4,14 @@ using static Thermal_Calculator.Estruturas.SubstanciasAr;
 
 namespace Thermal_Calculator.Estruturas
 {
+    /// <summary>
+    ///     <strong>
+    ///       Ar
+    ///     </strong>
+    ///     <summary>
+    ///       Composição do ar que entra na combustão
+    ///     </summary>
+    /// </summary>
     public class Ar
     {
         /// <summary>

@@ -2,6 +2,14 @@ using System.Collections.Generic;
 
 namespace Thermal_Calculator.Estruturas
 {
+    /// <summary>
+    ///     <strong>
+    ///       MisturaCombustivel
+    ///     </strong>
+    ///     <summary>
+    ///       Composição da mistura de combustíveis
+    ///     </summary>
+    /// </summary>
     public class MisturaCombustivel
     {
         /// <summary>

@@ -3,6 +3,12 @@ using System.Collections.Generic;
 namespace Thermal_Calculator.Estruturas
 {
     /// <summary>
+    ///     <strong>
+    ///       Produtos
+    ///     </strong>
+    ///     <summary>
+    ///       Propriedades relacionadas ao produto de combustão
+    ///     </summary>
     /// Product composition keyed by Substância instance, so lookups use reference equality unless
     /// Substância overrides it.
     /// </summary>

@@ -3,6 +3,14 @@ using Thermal_Calculator.Conversões;
 
 namespace Thermal_Calculator.Estruturas
 {
+    /// <summary>
+    ///     <strong>
+    ///       Reagentes
+    ///     </strong>
+    ///     <summary>
+    ///       Mistura de combustíveis e ar que entram na combustão
+    ///     </summary>
+    /// </summary>
     public class Reagentes
     {
         /// <summary>

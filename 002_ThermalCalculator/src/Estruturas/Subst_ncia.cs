@@ -2,6 +2,18 @@ using System.Collections.Generic;
 
 namespace Thermal_Calculator.Estruturas
 {
+    /// <summary>
+    ///     <strong>
+    ///       Substâncias
+    ///     </strong>
+    ///     <summary>
+    ///       Estrutura básica das substâncias do processo de combustão, podem ser sobre o <strong>Reagente ou Produto</strong>
+    ///     </summary>
+    ///     <summary>
+    ///       Chamando o método .<strong>Substância</strong> nas classes <strong>SubstâncisAr ou MisturaCombustivel</strong> respectivamente, 
+    ///       é possível acessar as propriedades das substâncias que estão presentes nos relatórios.
+    ///     </summary>
+    /// </summary>
     public class Substância
     {
         /// <summary>

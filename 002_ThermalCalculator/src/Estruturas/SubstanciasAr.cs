@@ -1,6 +1,12 @@
 namespace Thermal_Calculator.Estruturas
 {
     /// <summary>
+    ///     <strong>
+    ///       SubstanciasAr
+    ///     </strong>
+    ///     <summary>
+    ///       Substâncias básicas para o ar atmosférico, na função geral do programa sob <strong>Reagentes</strong>
+    ///     </summary>
     /// Nested types wrap a Substância for each air species.
     /// </summary>
     public class SubstanciasAr

@@ -4,6 +4,12 @@ using System.Collections.Generic;
 namespace Thermal_Calculator.Métodos
 {
     /// <summary>
+    ///     <strong>
+    ///       Calcular Propriedades
+    ///     </strong>
+    ///     <summary>
+    ///       Para calcular as propriedades dos materiais e misturas
+    ///     </summary>
     /// Computes molar masses for fuels; the Misturas instance is created per object and is not used
     /// by the methods shown here.
     /// </summary>

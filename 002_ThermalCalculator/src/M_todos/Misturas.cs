@@ -3,6 +3,14 @@ using System.Collections.Generic;
 
 namespace Thermal_Calculator.Métodos
 {
+    /// <summary>
+    ///     <strong>
+    ///       Misturas
+    ///     </strong>
+    ///     <summary>
+    ///         Funções específicas para misturas
+    ///     </summary>
+    /// </summary>
     internal class Misturas
     {
         Substâncias SubstânciasObj = new Substâncias();

@@ -9,6 +9,13 @@ using Thermal_Calculator.Manipular_Arquivos;
 namespace Thermal_Calculator.Métodos
 {
     /// <summary>
+    ///     <strong>
+    ///       Substâncias
+    ///     </strong>
+    ///     <summary>
+    ///         Substâncias como CO2, H2O, N2, O2 ...
+    ///     </summary>
+    /// 
     /// Holds molar masses in kg/kmol plus readers for the property tables placed in a Tabelas
     /// folder beside the executable.
     /// </summary>

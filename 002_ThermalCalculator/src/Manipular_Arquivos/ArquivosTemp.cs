@@ -6,6 +6,14 @@ using System.Reflection;
 
 namespace Thermal_Calculator.Manipular_Arquivos
 {
+    /// <summary>
+    ///     <strong>
+    ///       ArquivosTemp
+    ///     </strong>
+    ///     <summary>
+    ///       Arquivos temporários e leitura do banco de dados em xml usados pelo programa
+    ///     </summary>
+    /// </summary>
     class ArquivosTemp
     {
         public void CriaArquivosTemporários()

@@ -1,12 +1,22 @@
 using System;
 using System.Collections.Generic;
-using Thermal_Calculator.Banco_de_dados.JANAF;
 using Thermal_Calculator.Estruturas;
 using static Thermal_Calculator.Estruturas.SubstanciasAr;
-using static Thermal_Calculator.Visualizar_Dados;
 
 namespace Thermal_Calculator.Métodos.Combustão
 {
+    /// <summary>
+    /// <strong>
+    ///       Estequiometria
+    ///     </strong>
+    ///     <summary>
+    ///       Tudo referente a cálculos de combustão
+    ///     </summary>
+    ///     
+    /// <summary>
+    ///       Combustão Completa Teórica
+    ///     </summary>
+    /// </summary>
     class Teórica
     {
         public class CombustãoCompletaTeorica

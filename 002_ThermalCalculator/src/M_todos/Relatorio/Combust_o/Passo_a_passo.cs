@@ -6,6 +6,15 @@ using static Thermal_Calculator.Banco_de_dados.Interpolações;
 
 namespace Thermal_Calculator.Métodos.Relatorio.Combustão
 {
+    /// <summary>
+    ///     <strong>
+    ///       Passo_a_passo Combustão
+    ///     </strong>
+    ///     <summary>
+    ///         Para fazer quaisquer relatórios específicos de combustão
+    ///     </summary>
+    /// 
+    /// </summary>
     class Passo_a_passo
     {
         Substâncias SubstânciasObj = new Substâncias();

@@ -3,6 +3,15 @@ using System.Collections.Generic;
 
 namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
 {
+    /// <summary>
+    ///     <strong>
+    ///       Passo_a_Passo
+    ///     </strong>
+    ///     <summary>
+    ///         Para fazer quaisquer relatórios específicos de misturas de gases
+    ///     </summary>
+    /// 
+    /// </summary>
     internal class Passo_a_passo
     {
 

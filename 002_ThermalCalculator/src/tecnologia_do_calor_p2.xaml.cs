@@ -154,9 +154,8 @@ namespace Thermal_Calculator
 
         private string Opção1(string metodo_calculo_massa)
         {
-            // getProdutos indexes by formula and by the "kMols" column, so every one of CO2, CO,
-            // O2 and N2 must be present in the products grid; a missing one throws
-            // KeyNotFoundException here.
+            // getProdutos indexes by formula and by the "kMols" column; VerificaErrosProdutos adds
+            // CO2, CO, O2 and N2 at zero where the products grid lacks them.
             var dict = getProdutos();
             double kMols_CO2 = double.Parse(dict["CO2"]["kMols"]);
             double kMols_CO = double.Parse(dict["CO"]["kMols"]);
@@ -413,6 +412,12 @@ namespace Thermal_Calculator
 
         private void NovoDocumento_Click(object sender, RoutedEventArgs e)
         {
+            Combustiveis_dataGrid.Items.Clear();
+            Produtos_dataGrid.Items.Clear();
+            richtext_ResultadoCombustão.Document.Blocks.Clear();
+            teórica_textBlock.Text = "";
+            real_textBlock.Text = "";
+            new ArquivosTemp().CriaArquivosTemporários();
         }
         private void AT_Reacao_TextChanged_1(object sender, TextChangedEventArgs e)
         {
@@ -424,8 +429,7 @@ namespace Thermal_Calculator
         private void calcular_Combustao_button_Click(object sender, RoutedEventArgs e)
         {
             VerificaErros();
-            // The append is started without being awaited, and its task is not observed.
-            Task sample_task = File.AppendAllLinesAsync("relatórioTemp", new[] {
+            File.AppendAllLines("relatórioTemp", new[] {
             @""
             });
             CalcularReação();
@@ -456,7 +460,7 @@ namespace Thermal_Calculator
 
 
         private Dictionary<string, Dictionary<string, string>> getProdutos()
-            => Conversões.Datagrid.DataGrid_para_Dicionario(Produtos_dataGrid, "Fórmula");
+            => VerificaErrosProdutos(Conversões.Datagrid.DataGrid_para_Dicionario(Produtos_dataGrid, "Fórmula"));
 
         private Dictionary<string, Dictionary<string, string>> getCombustiveis()
         {
@@ -490,15 +494,16 @@ namespace Thermal_Calculator
                     }
 
                     cp = parametroDeCalor.CalculaCp(combustivel.Value["Fórmula"], temperaturaAdiabatica, combustivel.Value["Cp"], 298.15);
+                    combustiveis[combustivel.Key]["Cp"] = cp.ToString();
                 }
 
                 double massa = double.Parse(combustivel.Value["kMols"]) * double.Parse(combustivel.Value["MM"]);
                 combustiveis[combustivel.Key]["Massa"] = massa.ToString();
 
-                // Hf0 is always replaced from the gas table, using the formula as the key,
-                // whatever state the row was added in.
-                double hf = hfMolar_gas[combustivel.Value["Fórmula"]];
-                combustiveis[combustivel.Key]["Hf0"] = hf.ToString();
+                // Hf0 is replaced from the gas table, using the formula as the key, whatever state
+                // the row was added in; a formula that the table lacks keeps the row's Hf0.
+                if (hfMolar_gas.TryGetValue(combustivel.Value["Fórmula"], out double hf))
+                    combustiveis[combustivel.Key]["Hf0"] = hf.ToString();
 
                 // Volume is the mass divided by the row's density; a density of 0 gives infinity.
                 double volume = massa / double.Parse(combustivel.Value["rho"]);
@@ -628,8 +633,8 @@ namespace Thermal_Calculator
         {
             string[] Componentes = new[] { "O2", "N2", "CO", "CO2"};
             // The same dictionary instance is shared by every component that gets added, and it
-            // uses the key "kMol".
-            var defaultDict = new Dictionary<string, string>() { { "kMol", "0" } };
+            // uses the key "kMols".
+            var defaultDict = new Dictionary<string, string>() { { "kMols", "0" } };
             foreach (string Componente in Componentes)
             {
                 if (!dict.ContainsKey(Componente)) dict.Add(Componente, defaultDict);

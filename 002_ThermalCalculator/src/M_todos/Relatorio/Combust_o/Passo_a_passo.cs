@@ -36,14 +36,14 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                         x + "*" + SubstânciasObj.MC + "+" + y + "*" + SubstânciasObj.MH + "+" + z + "*" + SubstânciasObj.MO + "+" + nitrogenio_entrada + "*" + SubstânciasObj.MN2 / 2 + " = " + Mcomb + " kg/kMol";
             }
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
         public string MensagemInicioIncompleta()
         {
             string texto = "<bloco> COMBUSTÃO INCOMPLETA \n";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
         public string Produtos(double γCO2, double γCO, double γO2, double γN2)
@@ -54,7 +54,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "MO2 = " + SubstânciasObj.MO2 + "kg/kmol   γO2,prod = " + γO2 + " kmol\n";
             texto += "MN2 = " + SubstânciasObj.MN2 + "kg/kmol   γN2,prod = " + γN2 + " kmol\n";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
 
@@ -98,10 +98,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "\nO:    γAr = (2 * γCO2 + 2 * γO2,Produtos + γH2O + γCO - γcomb * z)/2  = (2 * " + γCO2 + " + 2 * " + γO2 + " + " + γH2O + " + " + γCO + ")/2 = " + γAr + " kmol";
             texto += "\nN:    γN2 = 3.76 * γO2 + γMistura * nitrogenio_mistura = " + γN2 + "kmol";
             List<String> linhasRelatorio = new List<String> { texto };
-            // Every report method uses AppendAllLinesAsync without awaiting it, so appends from
-            // consecutive steps can interleave or overlap on "relatórioTemp"; the order of the
-            // report text is only the order in which the returned tasks happen to finish.
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
         public string ArCombustivel(double γcomb, double γAr, double γCO2, double γCO, double γO2, double γN2, double γH2O, double ACmol, double Mcomb, double ACkg)
@@ -150,7 +147,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
 
 
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
 
@@ -165,7 +162,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "Passando a vasão de " + unidadeEntrada + " para " + unidadeSaída + ":\n";
             texto += entrada + " " + unidadeEntrada + " * " + k + " = " + saida + " " + unidadeSaída;
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
 
@@ -177,7 +174,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 "k=vazãoCombustivelMols/γcombustivel"+
                 "\nk = "+ entrada + "/"+ γCombustivel +" = "+ constanteR;
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
         public string novaRazãoEstequiometrica(double k_γcombustível, double k_γPad, double k_γco2, double k_γco, double k_γo2, double k_γn2, double k_γh2o, double k)
@@ -195,7 +192,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "\nMultiplicando tudo por k temos:\n\nReação\n" + k_γcombustível + "Mistura +" + k_γPad;
             texto += "(O2+ 3.76 N2) -> " + k_γco2 + "CO2 +" + k_γco + "CO +" + k_γo2 + "O2 +" + k_γn2 + "N2 +" + k_γh2o + "H2O";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
         }
 
@@ -207,7 +204,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             double RazãoAr = ACIncompleto/ACTeorico;
             string texto = "A razão de ar experimenta contra o teorico é dada por ACmol / ACteorico = " + ACIncompleto + "/" + ACTeorico + " = "+ RazãoAr;
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return RazãoAr;
         }
         public void TemperaturaOrvalho(double gas_estudo, double[] gases, double pressão_ambiente)
@@ -265,7 +262,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                     " Interpolando os valores:\n";
             texto += "T_orv = ((P2-Pparcial)*T1 + (Pparcial-P1)*T2)/(P2-P1) = (("+ P_2 + "-"+ pp + ")*" + T_1 +" + ("+ pp + "-"+ P_1 + ")*"+ T_2+")/(" + P_2 + "-"+ P_1 + ") = " + T_orv + " °C";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
         }
         public void PotenciaRejeitadaComoCalor(double T_combustivel, double T_ar, double T_produtos, Dictionary<string, Dictionary<string, string>> combustiveis, string estado_fisico_comb, double γcombustivel, double γar, double γCO2prod, double γCOprod, double γArprod, double γN2, double γH2Oprod)
         {
@@ -306,8 +303,6 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             string texto = "<bloco> PotenciaRejeitada\n";
             //Dados importantes para a resolução do problema
             double total_kMols = 0;
-            // The mixture entries are read by the key "kMols". TemperaturaAdiabaticaChamada reads
-            // "kMol", so one dictionary cannot satisfy both methods unless it carries both keys.
             foreach (KeyValuePair<string, Dictionary<string, string>> entrada in combustiveis)
             {
                 total_kMols += Double.Parse(entrada.Value["kMols"]);
@@ -351,13 +346,10 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 double multiplicador_mi = (Double.Parse(entrada.Value["kMols"]) / total_kMols);
                 double hf_i = Double.Parse(entrada.Value["Hf0"]);
                 hf_Comb = hf_i;
-                // The sensible enthalpy term here multiplies by "kMols", while
-                // TemperaturaAdiabaticaChamada multiplies by "Cp". The two methods therefore give
-                // different reactant enthalpies for the same input.
-                temp_i = Double.Parse(entrada.Value["kMols"]) * Double.Parse(entrada.Value["MM"]) * (T_combustivel - 298.15);
+                temp_i = Double.Parse(entrada.Value["Cp"]) * Double.Parse(entrada.Value["MM"]) * (T_combustivel - 298.15);
                 somatorio += multiplicador_mi * (hf_Comb + temp_i);
                 //Continuação montagem do relatorio
-                texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["kMols"])) + "*"+ Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
+                texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["Cp"])) + "*"+ Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
                 va1 += somatorio;
             }
             texto += γArPad + " * (" +EntalpiaObj2.O2(T_ar)+ " + " + hf_O2 + ") + "+γNPad + " * (" +EntalpiaObj2.N2(T_ar)+" + " + hf_N2 + ")}) / " +γcomb+ "    [kJ/kMol]";
@@ -371,7 +363,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "\n\n(Q-W)/n_comb = " + va2 + " kJ/Kmol_comb";
             texto += "\n<print><!real!>" + "Δh = " + va2 + " kJ/Kmol_comb";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
         }
 
         public void TemperaturaAdiabaticaChamada(double T_combustivel, double T_ar, Dictionary<string, Dictionary<string, string>> combustiveis, string estado_fisico_comb, double γcombustivel, double γar, double γCO2prod, double γCOprod, double γArprod, double γN2, double γH2Oprod)
@@ -411,8 +403,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             double total_kMols = 0;
             foreach (KeyValuePair<string, Dictionary<string, string>> entrada in combustiveis)
             {
-                // This method reads the key "kMol", not "kMols".
-                total_kMols += Double.Parse(entrada.Value["kMol"]);
+                total_kMols += Double.Parse(entrada.Value["kMols"]);
             }
             string texto = "\n<bloco> Temp adiabatica\n" +
                 "Calculando a temperatura adiabatica de chama:\n";
@@ -432,7 +423,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 double hf_Comb = 0.0;
                 double temp_i = 0.0;
 
-                double multiplicador_mi = (Double.Parse(entrada.Value["kMol"]) / total_kMols);
+                double multiplicador_mi = (Double.Parse(entrada.Value["kMols"]) / total_kMols);
                 double hf_i = Double.Parse(entrada.Value["Hf0"]);
                 hf_Comb = hf_i;
                 // The fuel sensible enthalpy is Cp·MM·(T − 298.15). At T_combustivel = 298.15 the
@@ -440,7 +431,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 temp_i = Double.Parse(entrada.Value["Cp"]) * Double.Parse(entrada.Value["MM"]) * (T_combustivel - 298.15);
                 somatorio += multiplicador_mi * (hf_Comb + temp_i);
                 //Continuação montagem do relatorio
-                texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["kMol"])) + "*" + Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
+                texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["Cp"])) + "*" + Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
                 va1 += somatorio;
             }
             texto += γArPad + " * (" + EntalpiaObj.O2(T_ar) + " + " + hf_O2 + ") + " + γNPad + " * (" + EntalpiaObj.N2(T_ar) + " + " + hf_N2 + ")}) / " + γcomb + "    [kJ/kMol]";
@@ -470,7 +461,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             double chute_inicial_N2 = ChuteN2(prodIII);
             texto += "\nChute inicial segundo a tabela N2 com T = " + chute_inicial_N2 + " K";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             // The search starts from the N2 guess and steps the temperature down until the product
             // enthalpy drops to prodI or below. The last two points then bracket the answer for
             // T_Adiabatica.
@@ -578,7 +569,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             }
             texto += "\n-------------------------------------------------------";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             // If both temperatures are equal, the dictionary initializer throws on the duplicate
             // key.
             Dictionary<double, double> rangeT_H = new Dictionary<double, double>
@@ -601,7 +592,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             double T_prod = T_1 + ((h_total - H_1) * ((T_2 - T_1) / (H_2 - H_1)));
             string texto = "\nINTERPOLANDO:\n<print><!real!>T[produtos] = " + T_prod + " K";
             List<String> linhasRelatorio = new List<String> { texto };
-            System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+            System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return T_prod;
         }
 
@@ -678,7 +669,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 teorica += "\n<print><!teórica!>" + "ACkg = " + ACkg + " kg ar/kg comb";
                
                 linhasRelatorio.Add(teorica);
-                System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+                System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
                 return N2;
             }
 
@@ -693,7 +684,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 texto += "m_total = ";
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
-                    double densidade = Double.Parse(entrada_usuario.Value["Densidade"]);
+                    double densidade = Double.Parse(entrada_usuario.Value["rho"]);
                     double Volume_liq = Double.Parse(entrada_usuario.Value["VolumeLiquido"]);
                     //Somatorio densidade*volume(Resultado em kg)
                     m_total += densidade * Volume_liq;
@@ -703,14 +694,14 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 //Cálculo da fração mássica de cada combustível
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
-                    double densidade = Double.Parse(entrada_usuario.Value["Densidade"]);
+                    double densidade = Double.Parse(entrada_usuario.Value["rho"]);
                     double Volume_liq = Double.Parse(entrada_usuario.Value["VolumeLiquido"]);
                     xis.Add(entrada_usuario.Key, (densidade * Volume_liq)/m_total);
                     texto += "x[" + entrada_usuario.Key + "] = "+ (densidade * Volume_liq) + " / " + m_total + " = " + ((densidade * Volume_liq)/m_total) + " kg/kg mistura \n";
                 }
                 List<String> linhasRelatorio = new List<String> { texto };
                 //Código para passar o texto do relatorio intermediario
-                System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+                System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
                 return xis;
             }
 
@@ -725,14 +716,14 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 texto += "n_total = ";
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
-                    n_total += Double.Parse(entrada_usuario.Value["Fração"]);
-                    texto += entrada_usuario.Value["Fração"] + " + ";
+                    n_total += Double.Parse(entrada_usuario.Value["kMols"]);
+                    texto += entrada_usuario.Value["kMols"] + " + ";
                 }
                 texto += " = " + n_total + " kMols";
                 //Cálculo da fração molar de cada combustível
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
-                    double fracao_mol = Double.Parse(entrada_usuario.Value["Fração"]);
+                    double fracao_mol = Double.Parse(entrada_usuario.Value["kMols"]);
                     // Add throws on a duplicate key, but keys from the source dictionary are
                     // always unique.
                     ispolon.Add(entrada_usuario.Key, fracao_mol / n_total);
@@ -740,7 +731,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 }
                 List<String> linhasRelatorio = new List<String> { texto };
                 //Código para passar o texto do relatorio intermediario
-                System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+                System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
                 return ispolon;
             }
             //------------------- Entalpia_e_Energias -----------------------------------
@@ -787,16 +778,16 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 //Calcula a entalpia dos reagentes, usando següencia de procedimentos para calculo da entalpia de formação e energia liberada em reação a combustão para mistura de gases/lídos/sólidos.
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
-                    total_x += Double.Parse(entrada_usuario.Value["Fração"]);
+                    total_x += Double.Parse(entrada_usuario.Value["kMols"]);
                 }
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
                     //Somatorio da fração*entalpia(Resultado em kJ)
                     double hf_Comb = Double.Parse(entrada_usuario.Value["Hf0"]);
                     texto += "Δhf[" + entrada_usuario.Key + "] = " + hf_Comb + " kJ/kmol; ";
-                    // Each fuel's formation enthalpy is weighted by its share of the "Fração"
+                    // Each fuel's formation enthalpy is weighted by its share of the "kMols"
                     // total. The result is the mixture's hf0 per kmol of fuel.
-                    va2 += (Double.Parse(entrada_usuario.Value["Fração"])/total_x) * hf_Comb;
+                    va2 += (Double.Parse(entrada_usuario.Value["kMols"])/total_x) * hf_Comb;
                 }
                 texto += "\nΔhf[O2] = " + hf_O2 + " kJ/kmol; Δhf[N2] = " + hf_N2 + " kJ/kmol; Δhf[CO2] = " + hf_CO2_gas + " kJ/kmol; Δhf[CO] = " + hf_CO_gas + " kJ/kmol; ";
                 texto += "\nΔhf[H2Oliq] = " + hf_H2O_liq + " kJ/kmol; Δhf[H2Ogas] = " + hf_H2O_gas + " kJ/kmol; \n";
@@ -814,7 +805,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
                     //Somatorio da fração*entalpia(Resultado em kJ)
-                    texto += (Double.Parse(entrada_usuario.Value["Fração"])/total_x) + " * (" + Double.Parse(entrada_usuario.Value["Hf0"]) + ") + ";
+                    texto += (Double.Parse(entrada_usuario.Value["kMols"])/total_x) + " * (" + Double.Parse(entrada_usuario.Value["Hf0"]) + ") + ";
                 }
                 texto += γO2rep + " * " + hf_O2 + " + " + γN2Produto + " * " + hf_N2 + "\n hf0,reag = " + hf0 + "kJ/kmol comb\n";
                 texto += "\n hf0 dos produtos com H2O GASOSO:\n" +
@@ -839,7 +830,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 texto += "PCS[kg] = |hrp|/Mcomb " + Math.Abs(hrp_sup / massa_comb) + "kJ/kmol comb";
 
                 List<String> linhasRelatorio = new List<String> { texto };
-                System.IO.File.AppendAllLinesAsync("relatórioTemp", linhasRelatorio);
+                System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             }
             public void método_dict_Entalpia_e_Energias(Dictionary<string, Dictionary<string, double>> produtos, Dictionary<string, Dictionary<string, double>> reagentes)
             {

@@ -542,10 +542,6 @@ namespace Thermal_Calculator
             Trabalho_kJ_kg(T1, M_medio); // Caso queira saber o W em kJ/kg
             double W = Trabalho_kJ_kMol(T1, M_medio);
 
-            // The window reads the report file in its constructor, so it is created here. Anything
-            // reported after this line never reaches this window.
-            var page = new Passo_a_Passo();
-
 
             // Parte importante começa aqui:
 
@@ -561,6 +557,7 @@ namespace Thermal_Calculator
             double delta_U = Passo_A_PassoObj.DeltaU_Mistura(getGases(), T2, T1);
             Passo_A_PassoObj.Q_mol(delta_U, W);
 
+            var page = new Passo_a_Passo();
             page.Show();
         }
     }

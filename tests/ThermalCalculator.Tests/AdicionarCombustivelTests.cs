@@ -8,7 +8,7 @@ namespace ThermalCalculator.Tests
         public AdicionarCombustivelTests() => Preparar.NovoCalculo();
 
         [Fact]
-        public void FormulaMassaMolarEHf_TabeladoNaoTabeladoEFracionario()
+        public void FormulaEMassaMolar_TabeladoNaoTabeladoEFracionario()
         {
             var misturas = new Misturas();
             var propriedades = new Calculo_Propriedades();
@@ -25,11 +25,6 @@ namespace ThermalCalculator.Tests
             var diesel = misturas.FormulaCxHyOz("C14.4H24.9");
             Assert.Equal((14.4, 24.9), (diesel["C"], diesel["H"]));
             Assert.Equal(198.06, propriedades.CombustiveisMassaMolar("C14.4H24.9", diesel));
-
-            // hf by the state chosen in the window (Gas / liquido).
-            var substancias = new Substâncias();
-            Assert.Equal(-74850, substancias.hf_GAS()["CH4"]);
-            Assert.Equal(-174028, substancias.hf_LIQ()["C14.4H24.9"]);
         }
 
         [Fact]

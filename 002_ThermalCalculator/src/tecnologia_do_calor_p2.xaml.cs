@@ -403,6 +403,7 @@ namespace Thermal_Calculator
               "ACkg =" + AC_mass.ToString() + "kg ar/kg comb";
 
             string result = reagentes + produtos + Reacao + Relacao_AC;
+            GeraRelatorioPasso_a_Passo();
             return result;
 
         }
@@ -500,9 +501,10 @@ namespace Thermal_Calculator
                 double massa = double.Parse(combustivel.Value["kMols"]) * double.Parse(combustivel.Value["MM"]);
                 combustiveis[combustivel.Key]["Massa"] = massa.ToString();
 
-                // Hf0 is replaced from the gas table, using the formula as the key, whatever state
-                // the row was added in; a formula that the table lacks keeps the row's Hf0.
-                if (hfMolar_gas.TryGetValue(combustivel.Value["Fórmula"], out double hf))
+                // Hf0 is replaced from the table of the row's state (liquid or gas), using the
+                // formula as the key; a formula that the table lacks keeps the row's Hf0.
+                var hfMolar = combustivel.Value["Estado"] == "liquido" ? hfMolar_liq : hfMolar_gas;
+                if (hfMolar.TryGetValue(combustivel.Value["Fórmula"], out double hf))
                     combustiveis[combustivel.Key]["Hf0"] = hf.ToString();
 
                 // Volume is the mass divided by the row's density; a density of 0 gives infinity.

@@ -28,6 +28,17 @@ namespace ThermalCalculator.Tests
         }
 
         [Fact]
+        public void CadaCombustivelDaLista_TemHfEmAlgumEstado()
+        {
+            // Adicionar looks the chosen fuel up in hf_GAS or hf_LIQ by its name in the list.
+            var substancias = new Substâncias();
+            var gas = substancias.hf_GAS();
+            var liquido = substancias.hf_LIQ();
+            foreach (string combustivel in substancias.CxHyMassas.Keys)
+                Assert.True(gas.ContainsKey(combustivel) || liquido.ContainsKey(combustivel), "sem hf: " + combustivel);
+        }
+
+        [Fact]
         public void ConversaoUnidade_PassaPelaVazaoEmKmolPorSegundo()
         {
             var misturas = new Misturas();

@@ -185,19 +185,22 @@ namespace Thermal_Calculator
                     if (result == res)
                     {
                         // A leading "*" marks gases that were entered by hand. If the dialog is
-                        // cancelled, every value stays 0 and the row is still added with the name
-                        // "NAN".
+                        // cancelled, nothing is added.
                         gasName = "*" + GasIn.NomeText;
                         itemName = GasIn.FormulaText;
                         gasCp0 = double.Parse(GasIn.Cp0Text);
 
                         var CxHyOzFormula = MisturasObj.FormulaCxHyOz(itemName);
 
-                        // The molar mass is built from the C, H and O atom counts only.
-                        gasM = CxHyOzFormula["C"] * SubstanciasObj.MC + CxHyOzFormula["O"] * SubstanciasObj.MO + CxHyOzFormula["H"] * SubstanciasObj.MH;
+                        // The molar mass is built from the C, H, O and N atom counts.
+                        gasM = CxHyOzFormula["C"] * SubstanciasObj.MC + CxHyOzFormula["O"] * SubstanciasObj.MO + CxHyOzFormula["H"] * SubstanciasObj.MH + CxHyOzFormula["N"] * SubstanciasObj.MN2 / 2;
                         // Cv = Cp − R with R = Ru/M. Example: M = 16.043 gives R ≈ 0.518 kJ/kg·K.
                         gasCv0 = gasCp0 - 8.314 / gasM;
                         mistura_gRhoLiq = double.Parse(GasIn.RhoLiqText);
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 else
@@ -236,6 +239,13 @@ namespace Thermal_Calculator
                     mol = massa / gasM;
                 }
                 // x y vão ser atualizados quando todos os gases estiverem inseridos, usa atualizaDataGrid();
+
+                // Each gas is one row, keyed by its name in getGases.
+                if (getGases().ContainsKey(gasName))
+                {
+                    MessageBox.Show("O gás " + gasName + " já está na mistura");
+                    return;
+                }
 
                 misturagases_dataGrid.Items.Add(new { Fórmula = gasName, kMols = mol, PressãoInicial = this.pi.Text, TemperaturaInicial = this.ti.Text, Cp0 = gasCp0, Cv0 = gasCv0, MM = gasM, Massa = massa, rhoLiq = mistura_gRhoLiq, y_gas = 0, x_gas = 0, Volume = gasVolume });
 
@@ -467,7 +477,7 @@ namespace Thermal_Calculator
             {
                 // Polytropic temperature: T2 = T1·(P2/P1)^((n−1)/n).
                 double T2 = Ti * Pow(P2 / P1, (n - 1) / n);
-                W = M_medio * 8.314 * (T2 - Ti) / (1 - n);
+                W = 8.314 / M_medio * (T2 - Ti) / (1 - n);
 
             }
 

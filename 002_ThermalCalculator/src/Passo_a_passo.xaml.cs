@@ -44,9 +44,9 @@ namespace Thermal_Calculator
                 // first marker goes into a tab named "inicio".
                 if (linha.Contains("<bloco>"))
                 {
-                    i = 0;
                     // Loop painelInfo já acaba, então monta a aba pertencente a esse bloco
-                    string painelInformaçõesString = String.Join('\n', blocoInString);
+                    string painelInformaçõesString = String.Join('\n', blocoInString, 0, i);
+                    i = 0;
 
                     // Cria a aba com os dados do painelInfo
                     NovaAba(tabTitle, painelInformaçõesString);
@@ -65,7 +65,7 @@ namespace Thermal_Calculator
   
             }
             // A última aba ainda não foi criada
-            string texto_PainelInformações = String.Join('\n', blocoInString);
+            string texto_PainelInformações = String.Join('\n', blocoInString, 0, i);
             // Cria a aba com os dados do painelInfo
             NovaAba(tabTitle, texto_PainelInformações);
         }

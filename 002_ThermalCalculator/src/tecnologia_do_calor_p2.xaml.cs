@@ -178,12 +178,12 @@ namespace Thermal_Calculator
         {
             // Products-based balance for one kmol-basis fuel CxHyOzNn. a = fuel kmol from the
             // carbon balance, b = H2O from hydrogen, c = O2 supplied from oxygen, and d = N2 from
-            // the 3.76 N2 carried per O2 plus the fuel nitrogen. For example, CO2 = 8, CO = 0, O2
+            // the 3.76 N2 carried per O2 plus n/2 from the fuel's N atoms. For example, CO2 = 8, CO = 0, O2
             // = 0, x = 8, y = 18, z = 0, n = 0 gives a = 1, b = 9, c = (16 + 9)/2 = 12.5, d = 47.
             double a = Math.Round((kMols_CO2 + kMols_CO) / x, 5);
             double b = Math.Round(y * a / 2.0, 5);
             double c = Math.Round((2.0 * kMols_CO2 + 2.0 * kMols_O2 + b + kMols_CO - z * a) / 2.0, 5);
-            double d = Math.Round(3.76 * c + nitrogenio_comb * a, 5);
+            double d = Math.Round(3.76 * c + nitrogenio_comb * a / 2.0, 5);
 
             // Intermediate values keep 5 decimals in the balance, and the reported values are
             // rounded to 3 afterwards, so the displayed values can differ slightly from the ones
@@ -277,7 +277,7 @@ namespace Thermal_Calculator
             double CO2 = mcomb * x;
             double H2O = y * mcomb / 2.0;
             double OX = (2.0 * CO2 + H2O - z * mcomb) / 2.0;
-            double N2 = 3.76 * OX + nitrogenio_comb * mcomb;
+            double N2 = 3.76 * OX + nitrogenio_comb * mcomb / 2.0;
             double aux_null = 0;
 
             // The values ending in _n are per kmol of fuel; AirFuel is therefore 1 whenever mcomb
@@ -302,7 +302,7 @@ namespace Thermal_Calculator
 
 
             // With a tabulated fuel, the molar mass comes from the averages box. With a manually
-            // entered formula, it is rebuilt from C and H only, ignoring O and N.
+            // entered formula, it is rebuilt from its C, H, O and N atoms.
             if (metodo_calculo_massa == "tabelada")
             {
                 aux_null = double.Parse(massa_media.Text);
@@ -310,7 +310,7 @@ namespace Thermal_Calculator
 
             if (metodo_calculo_massa == "calculada")
             {
-                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH;
+                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
             }
 
             PM_comb.CalculaX(getCombustiveis());
@@ -365,10 +365,10 @@ namespace Thermal_Calculator
             // with mcomb = 1 and a ratio of 1.5, O2_reagiu = 3, N2 = 11.28, and leftover O2 = (6 −
             // 2 − 2)/2 = 1. The variable named O2 here holds the H2O moles.
             double O2_reagiu = Math.Round((2.0 * CH + O2 - z * mcomb) / 2.0, 5) * percentual_estequiometrico;
-            double N2 = Math.Round(3.76 * O2_reagiu + nitrogenio_comb * mcomb, 5);
-            // The excess O2 appears in the products: the supplied O atoms minus those bound in CO2
-            // and H2O, halved.
-            double O2_produto = Math.Round((2.0 * O2_reagiu - 2.0 * CH - O2) / 2.0, 5);
+            double N2 = Math.Round(3.76 * O2_reagiu + nitrogenio_comb * mcomb / 2.0, 5);
+            // The excess O2 appears in the products: the O atoms supplied by the air and the fuel
+            // minus those bound in CO2 and H2O, halved.
+            double O2_produto = Math.Round((2.0 * O2_reagiu + z * mcomb - 2.0 * CH - O2) / 2.0, 5);
 
             mcomb = Math.Round(mcomb, 3);
             O2_reagiu = Math.Round(O2_reagiu, 3);
@@ -385,7 +385,7 @@ namespace Thermal_Calculator
 
             if (metodo_calculo_massa == "calculada")
             {
-                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH;
+                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
             }
 
             double AC_mol = Math.Round(4.76 * O2_reagiu / mcomb, 5); //a/f na relação molar
@@ -414,6 +414,7 @@ namespace Thermal_Calculator
         private void NovoDocumento_Click(object sender, RoutedEventArgs e)
         {
             Combustiveis_dataGrid.Items.Clear();
+            x_medio.Text = y_medio.Text = z_medio.Text = nitrogenio_medio.Text = massa_media.Text = "";
             Produtos_dataGrid.Items.Clear();
             richtext_ResultadoCombustão.Document.Blocks.Clear();
             teórica_textBlock.Text = "";
@@ -606,6 +607,7 @@ namespace Thermal_Calculator
                     == MessageBoxResult.Yes)
             {
                 Combustiveis_dataGrid.Items.Clear();
+                x_medio.Text = y_medio.Text = z_medio.Text = nitrogenio_medio.Text = massa_media.Text = "";
             }
         }
 
@@ -766,7 +768,7 @@ namespace Thermal_Calculator
                 a = Math.Round((kMols_CO2 + kMols_CO) / x, 5);
                 b = Math.Round(y * a / 2.0, 5);
                 c = Math.Round((2.0 * kMols_CO2 + 2.0 * kMols_O2 + b + kMols_CO - z * a) / 2.0, 5);
-                d = Math.Round(3.76 * c + nitrogenio_comb * a, 5);
+                d = Math.Round(3.76 * c + nitrogenio_comb * a / 2.0, 5);
             }
 
             if (ValorItem == "System.Windows.Controls.ComboBoxItem: Combustão Teorica (completa e razão 100%)")
@@ -781,7 +783,7 @@ namespace Thermal_Calculator
                 kMols_CO2 = Math.Round(a * x, 5);
                 b = Math.Round(y * a / 2.0, 5);
                 c = Math.Round((2.0 * kMols_CO2 + b - z * a) / 2.0, 5);
-                d = Math.Round(3.76 * c + nitrogenio_comb * a, 5);
+                d = Math.Round(3.76 * c + nitrogenio_comb * a / 2.0, 5);
             }
 
             string CalorificoType = comboBox_calorifico_estado_fisico.Text;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Thermal_Calculator.Métodos;
 using Xunit;
 
@@ -25,6 +26,15 @@ namespace ThermalCalculator.Tests
             var diesel = misturas.FormulaCxHyOz("C14.4H24.9");
             Assert.Equal((14.4, 24.9), (diesel["C"], diesel["H"]));
             Assert.Equal(198.06, propriedades.CombustiveisMassaMolar("C14.4H24.9", diesel));
+
+            // A typed formula with N counts its N atoms; a culture with a decimal comma reads 14.4 alike.
+            var metilamina = misturas.FormulaCxHyOz("CH3NH2");
+            Assert.Equal(12.011 + 5 * 1.008 + 28.013 / 2, propriedades.CombustiveisMassaMolar("CH3NH2", metilamina), 9);
+            var virgula = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            virgula.NumberFormat.NumberDecimalSeparator = ",";
+            virgula.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = virgula;
+            Assert.Equal(14.4, misturas.FormulaCxHyOz("C14.4H24.9")["C"]);
         }
 
         [Fact]

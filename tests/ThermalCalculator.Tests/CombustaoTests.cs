@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Thermal_Calculator.Manipular_Arquivos;
+using Thermal_Calculator.Métodos.Combustão;
 using Thermal_Calculator.Métodos;
 using Thermal_Calculator.Métodos.Relatorio.Combustão;
 using Xunit;
@@ -36,6 +37,19 @@ namespace ThermalCalculator.Tests
             Assert.Equal(17.19, Preparar.Numero(relatorio, "<print><!teórica!>ACkg = "), 0.01);
             Assert.Equal(50010, Preparar.Numero(relatorio, "PCI[kg] = |hrp|/Mcomb "), 1.0);
             Assert.Equal(55496, Preparar.Numero(relatorio, "PCS[kg] = |hrp|/Mcomb "), 1.0);
+
+            // 2 kmol of fuel with twice the products: the same heating values per kg.
+            Preparar.NovoCalculo();
+            teorica.Entalpia_e_Energias(Metano("2.254"), "Gas", 2, 4, 2, 0, 0, 4, 15.04, 1, 4, 16.043);
+            Assert.Equal(50010, Preparar.Numero(Preparar.Relatorio(), "PCI[kg] = |hrp|/Mcomb "), 1.0);
+            string calculo = new Teórica.CombustãoCompletaTeorica().Entalpia_e_Energias(
+                new Dictionary<string, double[]> { ["CH4"] = new[] { 2, -74850.0 } }, "Gas", 2, 4, 2, 0, 0, 4, 15.04, 1, 4, 16.043);
+            Assert.Equal(55496, Preparar.Numero(calculo, "PCS[kg] = |hrp|/Mcomb "), 1.0);
+
+            // CH3NH2: its one N atom gives half a kmol of N2.
+            Preparar.NovoCalculo();
+            teorica.Teoricas(1, 5, 0, 1, 31.057, "tabelada", 1);
+            Assert.Equal(3.76 * 2.25 + 0.5, Preparar.Numero(Preparar.Relatorio(), "\nN2:"), 9);
         }
 
         [Fact]

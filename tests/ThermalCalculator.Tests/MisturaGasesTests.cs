@@ -27,7 +27,7 @@ namespace ThermalCalculator.Tests
             passo.calculaYs_Xs(Gases());
 
             string relatorio = Preparar.Relatorio();
-            Assert.Contains("Logo a massa é M * n = 31.999 * O2 = 63.998 kg", relatorio);
+            Assert.Contains("Logo a massa é M * n = 31.999 * 2 = 63.998 kg", relatorio);
             Assert.Contains("Logo temos n = massa / m = 56.026 / 28.013 = 2 kmols", relatorio);
             Assert.Contains("Logo a massa é Vol * rho = 1 * 997 = 997 kg", relatorio);
             Assert.Equal(0.25, Preparar.Numero(relatorio, "y[O2] = n/n_total = 1 / 4 = "), 12);

@@ -44,6 +44,8 @@ namespace ThermalCalculator.Tests
             Assert.Equal(1000 * (F(0.69815) - F(0.29815)) / 400, cp.CalculaCp("CH4", 698.15), 9);
             // C0&C1&C2&C3 typed in the dialog, at the mean θ = 0.49815.
             Assert.Equal(1 + 0.5 * 0.49815 + 0.2 * 0.49815 * 0.49815, cp.CalculaCp("C9H9", 698.15, "1&0.5&0.2&0"), 9);
+            // A Cp typed with a comma, which the window can't parse, is kept over the table's.
+            Assert.Equal(2254, cp.CalculaCp("CH4", 698.15, "2,254"));
         }
     }
 }

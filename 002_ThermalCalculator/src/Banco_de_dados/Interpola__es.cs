@@ -30,7 +30,7 @@ namespace Thermal_Calculator.Banco_de_dados
         /// Linear interpolation over a table whose keys are numeric strings, relying on the
         /// dictionary yielding them in ascending order. An exact key match returns its value
         /// unchanged. If the input lies above every key, the loop ends without a match and the
-        /// result is 0.
+        /// result is NaN.
         /// </summary>
         public double Interpolador(Dictionary<string, double> tabela, double entrada)
         {
@@ -38,7 +38,7 @@ namespace Thermal_Calculator.Banco_de_dados
             double temp_dataMenor=0;
             double keyMaior=0;
             double temp_dataMaior=0;
-            double temp = 0;
+            double temp = double.NaN;
 
             foreach(var column in tabela)
             {
@@ -171,8 +171,8 @@ namespace Thermal_Calculator.Banco_de_dados
 
             /// <summary>
             /// Interpolates temperature from pressure using the steam table. The table must be
-            /// ordered by ascending pressure. If P is at or above the last key, the upper row stays
-            /// 0 and the result is not an interpolation.
+            /// ordered by ascending pressure. Above the last key there is no saturation temperature,
+            /// and the result is NaN.
             /// </summary>
             public double T_dew(double P)
             {
@@ -197,8 +197,7 @@ namespace Thermal_Calculator.Banco_de_dados
                 }
 
 
-                // If P equals the first key exactly, nothing sets the lower row, because the loop
-                // only breaks on a strictly greater key.
+                if (keyPmaior == 0 && P > keyPmenor) return double.NaN;
                 return ((keyPmaior - P) * temp_dataPmenor + (P - keyPmenor) * temp_dataPmaior) / (keyPmaior - keyPmenor);
             }
 

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Microsoft.VisualBasic.FileIO;
 
 namespace Thermal_Calculator.Conversões
 {
@@ -29,9 +31,8 @@ namespace Thermal_Calculator.Conversões
             // throws.
             string[] dgOutput = Clipboard.GetData(DataFormats.CommaSeparatedValue).ToString()
                 .Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
-            // Splitting on commas does not honour CSV quoting, so a cell holding a comma shifts
-            // every later column.
-            string[] headers = dgOutput[0].Split(',');
+            // The copy quotes a cell holding a comma, so the fields are split as CSV.
+            string[] headers = CamposCsv(dgOutput[0]);
             int noOfColumn = headers.GetLength(0);
             DataTable dataTable = new DataTable();
 
@@ -44,7 +45,7 @@ namespace Thermal_Calculator.Conversões
             // since we got the headers already, we can skip the headers(field naems) now, that's why we started the loop at 1.
             for (int i = 1; i < dgOutput.GetLength(0) - 1; i++)
             {
-                headers = dgOutput[i].Split(',');
+                headers = CamposCsv(dgOutput[i]);
 
                 DataRow dataRow = dataTable.NewRow();
                 for (int j = 0; j < noOfColumn; j++)
@@ -55,6 +56,16 @@ namespace Thermal_Calculator.Conversões
                 dataTable.Rows.Add(dataRow);
             }
             return dataTable;
+        }
+
+        /// <summary>
+        /// Separa uma linha CSV nos seus campos, respeitando as aspas
+        /// </summary>
+        private static string[] CamposCsv(string linha)
+        {
+            using TextFieldParser parser = new TextFieldParser(new StringReader(linha)) { HasFieldsEnclosedInQuotes = true, TrimWhiteSpace = false };
+            parser.SetDelimiters(",");
+            return parser.ReadFields();
         }
 
 

@@ -75,9 +75,9 @@ namespace Thermal_Calculator.Métodos
             if (massamolar == 0.0)
             {
 
-                // CHO must hold "C", "H" and "O" keys or the indexer throws; e.g. CH3OH as C=1,
+                // CHO must hold "C", "H", "O" and "N" keys or the indexer throws; e.g. CH3OH as C=1,
                 // H=4, O=1 gives 32.042.
-                massamolar = System.Math.Round((CHO["C"] * SubstânciasObj.MC) + (CHO["H"] * SubstânciasObj.MH) + (CHO["O"] * SubstânciasObj.MO), 5);
+                massamolar = System.Math.Round((CHO["C"] * SubstânciasObj.MC) + (CHO["H"] * SubstânciasObj.MH) + (CHO["O"] * SubstânciasObj.MO) + (CHO["N"] * SubstânciasObj.MN2 / 2), 5);
             }
 
 

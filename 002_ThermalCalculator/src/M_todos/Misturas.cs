@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Thermal_Calculator.Métodos
 {
@@ -60,7 +61,7 @@ namespace Thermal_Calculator.Métodos
                         {
                             valor_atomos = "1";
                         }
-                        C += Double.Parse(valor_atomos);
+                        C += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                     }
                     if (checker == "H")
@@ -69,7 +70,7 @@ namespace Thermal_Calculator.Métodos
                         {
                             valor_atomos = "1";
                         }
-                        H += Double.Parse(valor_atomos);
+                        H += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
                     }
                     if (checker == "O")
                     {
@@ -77,7 +78,7 @@ namespace Thermal_Calculator.Métodos
                         {
                             valor_atomos = "1";
                         }
-                        O += Double.Parse(valor_atomos);
+                        O += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
                     }
                     if (checker == "N")
                     {
@@ -85,7 +86,7 @@ namespace Thermal_Calculator.Métodos
                         {
                             valor_atomos = "1";
                         }
-                        N += Double.Parse(valor_atomos);
+                        N += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
                     }
                     if (checker == "S")
                     {
@@ -93,7 +94,7 @@ namespace Thermal_Calculator.Métodos
                         {
                             valor_atomos = "1";
                         }
-                        S += Double.Parse(valor_atomos);
+                        S += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
                     }
 
                     // The pending count is cleared after it is added so it is not added again for
@@ -136,8 +137,8 @@ namespace Thermal_Calculator.Métodos
 
                 if (!(c == 'C' || c == 'O' || c == 'H' || c == 'N' || c == 'S'))
                 {
-                    // Digits and the decimal point accumulate here; Double.Parse uses the current
-                    // culture, so a comma culture reads "14.4" differently.
+                    // Digits and the decimal point accumulate here; they are parsed with the
+                    // invariant culture, so "14.4" reads the same under any current culture.
                     valor_atomos = valor_atomos + c;
                 }
 
@@ -186,27 +187,27 @@ namespace Thermal_Calculator.Métodos
 
                         if (checker == "C")
                         {
-                            C += Double.Parse(valor_atomos);
+                            C += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                         }
                         if (checker == "H")
                         {
-                            H += Double.Parse(valor_atomos);
+                            H += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                         }
                         if (checker == "O")
                         {
-                            O += Double.Parse(valor_atomos);
+                            O += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                         }
                         if (checker == "N")
                         {
-                            N += Double.Parse(valor_atomos);
+                            N += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                         }
                         if (checker == "S")
                         {
-                            S += Double.Parse(valor_atomos);
+                            S += Double.Parse(valor_atomos, CultureInfo.InvariantCulture);
 
                         }
                     }

@@ -181,8 +181,9 @@ namespace Thermal_Calculator.Métodos
 
                 if (!Cp_str.Contains("&"))
                 {
-                    // A substance missing from the table keeps any Cp parsed from Cp_str, or 0.
-                    if (objeto.ContainsKey(substância))
+                    // A Cp parsed from Cp_str is kept; otherwise a substance in the table gets its
+                    // mean Cp, and one missing from it 0.
+                    if (Cp == 0 && objeto.ContainsKey(substância))
                     {
                         /*Calculando de acordo com a media*/
 

@@ -98,7 +98,7 @@ namespace Thermal_Calculator.Métodos.Combustão
             }
 
             //Calcula o hrp, PCS e PCI da reação
-            public void Entalpia_e_Energias(Dictionary<string, double[]> combustiveis_mols_entalpias, string estado_fisico_comb,
+            public string Entalpia_e_Energias(Dictionary<string, double[]> combustiveis_mols_entalpias, string estado_fisico_comb,
                                             double ya, double yb, double yd, double ye, double yf, double yh, double yg2, double x, double y, double massa_comb)
             {
                 double hrp_superior = 0;
@@ -126,9 +126,10 @@ namespace Thermal_Calculator.Métodos.Combustão
                 double hfH2Ogas = substancias_gasosas["H2O"];   //kj/kmol
 
                 // The higher heating value takes water in the products as liquid and the lower one
-                // as gas; that choice is the only difference between these two lines.
-                double hrp0_PCS = yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Oliq; //kJ/kmol comb
-                double hrp0_PCI = yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Ogas; //kJ/kmol comb
+                // as gas; that choice is the only difference between these two lines. Dividing by
+                // ya puts the products per kmol of fuel, as the reactants below.
+                double hrp0_PCS = (yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Oliq) / ya; //kJ/kmol comb
+                double hrp0_PCI = (yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Ogas) / ya; //kJ/kmol comb
 
                 string exibir_hf;
                 exibir_hf = "\n\n\n\n\nCALCULANDO OS hrp SUPERIOR E INFERIOR \n ΔHformação:\n:";
@@ -187,9 +188,8 @@ namespace Thermal_Calculator.Métodos.Combustão
                 exibir_hf += "(γCO2 * hf[CO2] + γCO * hf[CO] + γO2 * hf[O2] + γN2 * hfN2 + γHO2 * hf[H2O,liq]) / γcomb \n hf0,prod = " + hrp0_PCS.ToString() + "kJ/kmol comb\n";
                 exibir_hf += "hrp_superior = hf0_prod - hr0_reag = ";
                 exibir_hf += hrp_superior.ToString() + " kJ/kmol comb\n";
-                // exibir_hf and both hrp results are local and the method returns void, so nothing
-                // computed here reaches the caller.
                 exibir_hf += "PCS[kg] = |hrp|/Mcomb " + Math.Abs(hrp_superior / massa_comb) + "kJ/kmol comb";
+                return exibir_hf;
             }
 
             /// <summary>

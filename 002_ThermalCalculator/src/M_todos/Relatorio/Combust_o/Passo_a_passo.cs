@@ -96,7 +96,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "\n\nC:    γcomb = (γCO2 + γCO)/x = (" + γCO2 + " + " + γCO + ")/" + x + " = " + γcomb + " kmol";
             texto += "\nH:    γH2O = (Y * γCO)/x = (" + y + " + " + γcomb + ")/" + x + " = " + γH2O + " kmol";
             texto += "\nO:    γAr = (2 * γCO2 + 2 * γO2,Produtos + γH2O + γCO - γcomb * z)/2  = (2 * " + γCO2 + " + 2 * " + γO2 + " + " + γH2O + " + " + γCO + ")/2 = " + γAr + " kmol";
-            texto += "\nN:    γN2 = 3.76 * γO2 + γMistura * nitrogenio_mistura = " + γN2 + "kmol";
+            texto += "\nN:    γN2 = 3.76 * γO2 + γMistura * nitrogenio_mistura / 2 = " + γN2 + "kmol";
             List<String> linhasRelatorio = new List<String> { texto };
             System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
             return texto;
@@ -622,9 +622,9 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 double γCO2 = Math.Round(k * x, 5);
                 double γH2O = Math.Round((k * y) / 2, 5); ;
                 double γO2 = Math.Round(((2 * γCO2 + γH2O - (z * k)) / 2), 5);
-                // The nitrogen is the 3.76 N2 carried with each O2 plus the N2 in the fuel. With 2
-                // O2 and no fuel N2, this is 7.52.
-                double γN2 = Math.Round((3.76 * γO2 + (nitrogenio_entrada * k)), 5);
+                // The nitrogen is the 3.76 N2 carried with each O2 plus one N2 for every two N atoms
+                // in the fuel. With 2 O2 and no fuel N, this is 7.52.
+                double γN2 = Math.Round((3.76 * γO2 + (nitrogenio_entrada * k / 2)), 5);
                 γcomb = Math.Round(γcomb, casas_arredondar);
                 γO2 = Math.Round(γO2, casas_arredondar);
                 γCO2 = Math.Round(γCO2, casas_arredondar);
@@ -767,8 +767,8 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
 
 
 
-                hrp = γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_gas;
-                hrp_ = γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_liq;
+                hrp = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_gas) / γCOrep;
+                hrp_ = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_liq) / γCOrep;
 
 
                 string texto = "\n\n\n\n\nCALCULANDO OS hrp SUPERIOR E INFERIOR \n" +

@@ -20,7 +20,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
         public string Produtos(double a, double b, double e, double d, double f, double g, double h, double Mcomb, double ACmol, double ACkg)
         {
                 string k = "Reagentes em kmols\nCxHy:" + a.ToString() + "\n(O2+ 3.76 N2):" + b.ToString();
-                k += "\nProdutos em kmols\nCO2:" + d.ToString() + "\nCO:" + e.ToString() + "\nO2:" + f.ToString() + "\nN2:" + g.ToString() + "\nH2:" + h.ToString();
+                k += "\nProdutos em kmols\nCO2:" + d.ToString() + "\nCO:" + e.ToString() + "\nO2:" + f.ToString() + "\nN2:" + g.ToString() + "\nH2O:" + h.ToString();
                 // The same amounts are repeated in equation form; e labels CO and d labels CO2, so
                 // the parameter order does not match the label order.
                 k += "\nReação\n" + a.ToString() + "CxHy +" + b.ToString() + "(O2+ 3.76 N2) -> " + d.ToString() + "CO2 +" + e.ToString() + "CO +" + f.ToString() + "O2 +" + g.ToString() + "N2 +" + h.ToString() + "H2O";

@@ -43,9 +43,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
             if (unidade == "kmol")
             {
                 respTemp += "\nDados do " + nome + ": rho = " + rholiq + " ; n =" + mols + " kmols";
-                // The printed product shows the name where n would appear; the result value comes
-                // in already computed.
-                respTemp += "\nLogo a massa é M * n = " + M + " * " + nome + " = " + massa + " kg";
+                respTemp += "\nLogo a massa é M * n = " + M + " * " + mols + " = " + massa + " kg";
             }
             if (unidade == "kg")
             {
@@ -279,7 +277,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
                     respTemp += "\nW̅ = R*(T2-T1) / (1 - n) = 8.314  * (" + Tf + " - " + Ti + ") / (1 - " + n_politropico + ") = " + W + " kJ/kMol";
                 }
             }
-            respTemp += "\nA massa molar média é igual a m_mistura/n_mistura = Σ(ni*Mi)/Σni = " + M + " kMols";
+            respTemp += "\nA massa molar média é igual a m_mistura/n_mistura = Σ(ni*Mi)/Σni = " + M + " kg/kMol";
             // Divides molar work by mean molar mass to get kJ/kg; M of 0 prints infinity or NaN.
             respTemp += "\nO trabalho em kJ/kg fica  W = W̅ / M = " + W + " / " + M + " = " + (W / M) + " kJ/kg";
 

@@ -40,8 +40,7 @@ namespace Thermal_Calculator
         };
 
         /// <summary>
-        /// Universal gas constant. Several formulas below write 8.314 inline, so changing this
-        /// value alone leaves them unchanged.
+        /// Universal gas constant.
         /// </summary>
         public double Ru = 8.314; // KJ/kmol . K
 
@@ -180,9 +179,7 @@ namespace Thermal_Calculator
                 if (itemName == "outro (entrar manualmente")
                 {
                     DialogBox.gas_DiagBox GasIn = new DialogBox.gas_DiagBox();
-                    bool? result = GasIn.ShowDialog();
-                    bool res = true;
-                    if (result == res)
+                    if (GasIn.ShowDialog() == true)
                     {
                         // A leading "*" marks gases that were entered by hand. If the dialog is
                         // cancelled, nothing is added.
@@ -195,7 +192,7 @@ namespace Thermal_Calculator
                         // The molar mass is built from the C, H, O and N atom counts.
                         gasM = CxHyOzFormula["C"] * SubstanciasObj.MC + CxHyOzFormula["O"] * SubstanciasObj.MO + CxHyOzFormula["H"] * SubstanciasObj.MH + CxHyOzFormula["N"] * SubstanciasObj.MN2 / 2;
                         // Cv = Cp − R with R = Ru/M. Example: M = 16.043 gives R ≈ 0.518 kJ/kg·K.
-                        gasCv0 = gasCp0 - 8.314 / gasM;
+                        gasCv0 = gasCp0 - Ru / gasM;
                         mistura_gRhoLiq = double.Parse(GasIn.RhoLiqText);
                     }
                     else
@@ -324,8 +321,7 @@ namespace Thermal_Calculator
             atualizaDataGrid();
             Passo_A_PassoObj.DeltaU_Mistura(getGases(), T2,T1);
 
-            var page = new Passo_a_Passo();
-            page.Show();
+            new Passo_a_Passo().Show();
 
 
         }
@@ -477,7 +473,7 @@ namespace Thermal_Calculator
             {
                 // Polytropic temperature: T2 = T1·(P2/P1)^((n−1)/n).
                 double T2 = Ti * Pow(P2 / P1, (n - 1) / n);
-                W = 8.314 / M_medio * (T2 - Ti) / (1 - n);
+                W = Ru / M_medio * (T2 - Ti) / (1 - n);
 
             }
 
@@ -516,7 +512,7 @@ namespace Thermal_Calculator
             double T2 = T1 * Pow(P2 / P1, (n - 1) / n);
 
             // W = Ru·(T2 − T1)/(1 − n) per kmol.
-            W = 8.314 * (T2 - T1) / (1 - n);
+            W = Ru * (T2 - T1) / (1 - n);
 
             // Passo a Passo
             Passo_A_PassoObj.Trabalho(n, T1, P1, P2, T2, W, M_medio);
@@ -539,8 +535,7 @@ namespace Thermal_Calculator
             Trabalho_kJ_kMol(T1, M_medio);
 
 
-            var page = new Passo_a_Passo();
-            page.Show();
+            new Passo_a_Passo().Show();
             
         }
 
@@ -567,8 +562,7 @@ namespace Thermal_Calculator
             double delta_U = Passo_A_PassoObj.DeltaU_Mistura(getGases(), T2, T1);
             Passo_A_PassoObj.Q_mol(delta_U, W);
 
-            var page = new Passo_a_Passo();
-            page.Show();
+            new Passo_a_Passo().Show();
         }
     }
 }

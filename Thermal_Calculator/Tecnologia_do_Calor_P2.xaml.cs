@@ -171,8 +171,7 @@ namespace Thermal_Calculator
             kMols_CO = Math.Round(kMols_CO, 3);
             kMols_O2 = Math.Round(kMols_O2, 3);
 
-            string returnStr = MetodoProdutosSecos(metodo_calculo_massa, kMols_CO2, kMols_CO, kMols_O2, x, y, z, nitrogenio_comb);
-            return returnStr;
+            return MetodoProdutosSecos(metodo_calculo_massa, kMols_CO2, kMols_CO, kMols_O2, x, y, z, nitrogenio_comb);
         }
         private string MetodoProdutosSecos(string metodo_calculo_massa, double kMols_CO2, double kMols_CO, double kMols_O2, double x, double y, double z, double nitrogenio_comb)
         {
@@ -266,11 +265,10 @@ namespace Thermal_Calculator
             string unidadeSaida = unidadesSaídaCombobox.Text;
             Passo_a_Passo.VasãoCombustivel(unidadeCombustivel, unidadeSaida, Vasao_comb, Mcomb);
 
-            double mcomb_aux = MisturasObj.ConversãoUnidade(Mcomb, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
+            double mcomb = MisturasObj.ConversãoUnidade(Mcomb, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
             Passo_a_Passo.MassaMolar(metodo_calculo_massa, Mcomb, x, y, z, nitrogenio_comb);
 
             PM_comb.Teoricas(x, y, z, nitrogenio_comb, Mcomb, metodo_calculo_massa, 1d);
-            double mcomb = mcomb_aux;
             // Complete theoretical combustion of mcomb kmol of fuel. For CH4 (x = 1, y = 4, z = 0)
             // and mcomb = 1, this gives CO2 = 1, H2O = 2, OX = (2 + 2)/2 = 2, N2 = 7.52, and
             // AC_mol = 4.76·2/1 = 9.52.
@@ -355,10 +353,9 @@ namespace Thermal_Calculator
             string unidadeCombustivel = unidadeCombustivelCombobox.Text;
             string unidadeSaida = unidadesSaídaCombobox.Text;
             Passo_a_Passo.VasãoCombustivel(unidadeCombustivel, unidadeSaida, Vasao_comb, Mcomb);
-            double mcomb_aux = MisturasObj.ConversãoUnidade(Mcomb, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
+            double mcomb = MisturasObj.ConversãoUnidade(Mcomb, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
             Passo_a_Passo.MassaMolar(metodo_calculo_massa, Mcomb, x, y, z, nitrogenio_comb);
 
-            double mcomb = mcomb_aux;
             double CH = Math.Round(mcomb * x, 5);
             double O2 = Math.Round(y * mcomb / 2.0, 5);
             // The stoichiometric O2 is multiplied by the air ratio, where 1 means 100%. For CH4
@@ -440,7 +437,7 @@ namespace Thermal_Calculator
         private void VerificaErros()
         {
             // An unparsable flow is replaced by 1 before the calculation reads it.
-            if (double.TryParse(vasão_combustivel.Text, out double number) == false)
+            if (double.TryParse(vasão_combustivel.Text, out _) == false)
             {
                 vasão_combustivel.Text = "1";
                 MessageBox.Show("A vasão de combustível foi autocompletada com 1");

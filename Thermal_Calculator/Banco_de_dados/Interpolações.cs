@@ -42,10 +42,9 @@ namespace Thermal_Calculator.Banco_de_dados
 
             foreach(var column in tabela)
             {
-                double menor, maior;
                 // double.Parse uses the current culture, so keys must be written in the culture's
                 // decimal format.
-                menor = double.Parse(column.Key);
+                double menor = double.Parse(column.Key);
 
                 if(entrada < menor)
                 {
@@ -152,18 +151,13 @@ namespace Thermal_Calculator.Banco_de_dados
 
                 string path = System.IO.Path.GetDirectoryName(
                     System.Reflection.Assembly.GetExecutingAssembly().Location);
-                int positionOfLastBackslash = path.LastIndexOf('\\');
                 path += @"\Tabelas\agua_vapor.xml";
 
 
                 dataSet.ReadXml(path);
 
 
-                var dataTable = new System.Data.DataTable();
-                dataTable = dataSet.Tables["Table1"];
-
-
-                return dataTable;
+                return dataSet.Tables["Table1"];
             }
 
 
@@ -216,12 +210,10 @@ namespace Thermal_Calculator.Banco_de_dados
         {
             string path = System.IO.Path.GetDirectoryName(
             System.Reflection.Assembly.GetExecutingAssembly().Location);
-            int positionOfLastBackslash = path.LastIndexOf('\\');
             path += @"\Tabelas\" + tabela;
 
             XDocument doc = XDocument.Load(path);
-            List<string> l_xml = new List<string>();
-            l_xml = doc.Root.Elements("Table1")
+            List<string> l_xml = doc.Root.Elements("Table1")
                 .Select(element => element.Value)
                 .ToList<string>();
 

@@ -18,10 +18,9 @@ namespace Thermal_Calculator.Manipular_Arquivos
     {
         public void CriaArquivosTemporários()
         {
-            FileInfo fileInfo = new FileInfo(Assembly.GetEntryAssembly().Location);
-            string AssemblyDirectory = fileInfo.Directory.ToString(); 
             // Writing an empty string and then creating the file both truncate relatórioTemp. The
-            // relative path resolves against the current working directory, not AssemblyDirectory.
+            // relative path resolves against the current working directory, not the executable's
+            // folder.
             File.WriteAllText("relatórioTemp", string.Empty);
             File.Create("relatórioTemp").Close();
         }
@@ -29,9 +28,7 @@ namespace Thermal_Calculator.Manipular_Arquivos
         public List<string> LerTempFile()
         {
             List<string> listOfStrings = new List<string>();
-            char[] delimiterChars = { '#', ' ' };
             char[] delimiterChars2 = { '\t', '\n', '\r' };
-            char[] delimiterChars3 = { ',' };
             using (StreamReader readtext = new StreamReader("relatórioTemp"))
             {
                 while (!readtext.EndOfStream)
@@ -54,7 +51,6 @@ namespace Thermal_Calculator.Manipular_Arquivos
             Dictionary<string, double[]> lista = new Dictionary<string, double[]>();
             char[] delimiterChars = { '=', ' ' };
             char[] delimiterChars2 = { '\t', '\n', '\r' };
-            char[] delimiterChars3 = { ',' };
             using (StreamReader readtext = new StreamReader(caminho))
             {
                 while (!readtext.EndOfStream)
@@ -95,7 +91,6 @@ namespace Thermal_Calculator.Manipular_Arquivos
             Dictionary<string, double> lista = new Dictionary<string, double>();
             char[] delimiterChars = { '=', ' ' };
             char[] delimiterChars2 = { '\t', '\n', '\r' };
-            char[] delimiterChars3 = { ',' };
             using (StreamReader readtext = new StreamReader(caminho))
             {
                 while (!readtext.EndOfStream)

@@ -17,8 +17,7 @@ namespace Thermal_Calculator.Métodos
         /// </summary>
         public double razão_estequiometrica(double a, double entrada)
         {
-            double razão = entrada / a;
-            return razão;
+            return entrada / a;
         }
     }
 }

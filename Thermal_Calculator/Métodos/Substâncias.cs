@@ -206,7 +206,7 @@ namespace Thermal_Calculator.Métodos
                         // instead.
                         if (Double.IsNaN(Cp) || Cp == 0)
                         {
-                            Cp = (Cp = Cp_sub[0] + Cp_sub[1] * Tref_ + Cp_sub[2] * Math.Pow(Tref_, 2) + Cp_sub[3] * Math.Pow(Tref_, 3));
+                            Cp = Cp_sub[0] + Cp_sub[1] * Tref_ + Cp_sub[2] * Math.Pow(Tref_, 2) + Cp_sub[3] * Math.Pow(Tref_, 3);
                         }
                     }
                 }

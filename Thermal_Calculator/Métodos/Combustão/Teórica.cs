@@ -33,8 +33,7 @@ namespace Thermal_Calculator.Métodos.Combustão
             /// <returns></returns>
             public Dictionary<string, double> CalculaX(Dictionary<string, double[]> combustiveis_rho_V)//Calcula a fração mássica dos combutíveis escolhidos à partir do arquivo 'Combustíveis.txt', tendo como parâmetros a massa especÍfica e o volume
             {
-                string ExibirCalculos;
-                ExibirCalculos = "";
+                string ExibirCalculos = "";
                 Dictionary<string, double> massas_combustiveis = new Dictionary<string, double>();
                 double massa_total = 0;
                 ExibirCalculos += "m_total = Σmi \n";
@@ -72,8 +71,7 @@ namespace Thermal_Calculator.Métodos.Combustão
             /// <returns></returns>
             public Dictionary<string, double> CalculaY(Dictionary<string, double[]> combustiveis_mols_entalpias)      //Calcula a fração molar dos combutíveis escolhidos à partir do arquivo 'Combustíveis.txt" com base na entalpia de formação
             {
-                string ExibirCalculos;
-                ExibirCalculos = "";
+                string ExibirCalculos = "";
                 Dictionary<string, double> molares_combustiveis = new Dictionary<string, double>();
                 double molar_total = 0;
                 ExibirCalculos += "n_total = Σγi \n";
@@ -106,7 +104,6 @@ namespace Thermal_Calculator.Métodos.Combustão
                 double Ehf0_reagentes = 0;
                 Dictionary<string, double> substancias_liquidas = SubstânciasObj.hf_LIQ();
                 Dictionary<string, double> substancias_gasosas = SubstânciasObj.hf_GAS();
-                Dictionary<string, double> cp_0 = new Dictionary<string, double>();
 
 
                 // Coefficients are rounded to three decimals before use, so the enthalpies below
@@ -131,8 +128,7 @@ namespace Thermal_Calculator.Métodos.Combustão
                 double hrp0_PCS = (yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Oliq) / ya; //kJ/kmol comb
                 double hrp0_PCI = (yd * hfCO2 + ye * hfCO + yf * hfO2 + yg2 * hfN2 + yh * hfH2Ogas) / ya; //kJ/kmol comb
 
-                string exibir_hf;
-                exibir_hf = "\n\n\n\n\nCALCULANDO OS hrp SUPERIOR E INFERIOR \n ΔHformação:\n:";
+                string exibir_hf = "\n\n\n\n\nCALCULANDO OS hrp SUPERIOR E INFERIOR \n ΔHformação:\n:";
 
 
                 double soma_ns_hf = 0;

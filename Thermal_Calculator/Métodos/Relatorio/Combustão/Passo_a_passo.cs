@@ -620,7 +620,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 // → H2O = ky/2; O → O2 = (2·CO2 + H2O − kz)/2. For example, CH4 with k = 1 gives 1
                 // CO2, 2 H2O and 2 O2.
                 double γCO2 = Math.Round(k * x, 5);
-                double γH2O = Math.Round((k * y) / 2, 5); ;
+                double γH2O = Math.Round((k * y) / 2, 5);
                 double γO2 = Math.Round(((2 * γCO2 + γH2O - (z * k)) / 2), 5);
                 // The nitrogen is the 3.76 N2 carried with each O2 plus one N2 for every two N atoms
                 // in the fuel. With 2 O2 and no fuel N, this is 7.52.

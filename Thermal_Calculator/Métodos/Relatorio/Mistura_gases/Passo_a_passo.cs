@@ -187,11 +187,10 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
         public double DeltaU_Mistura(Dictionary<string, Dictionary<string, double>> gasesList, double T2, double T1)
         {
 
-            string respTemp;
             double deltaU_mistura = 0;
             Dictionary<string, double> listaDeltaU = new Dictionary<string, double>();
 
-            respTemp = "\nCalculando  ΔU da mistura:";
+            string respTemp = "\nCalculando  ΔU da mistura:";
 
             foreach (KeyValuePair<string, Dictionary<string, double>> gas in gasesList)
             {
@@ -293,8 +292,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
         /// <param name="W"></param>
         public void Q_mol(double U, double W)
         {
-            string respTemp;
-            respTemp = "\nq_mol = ΔU + ΔW̅ = " + U + " + " + W + " = ";
+            string respTemp = "\nq_mol = ΔU + ΔW̅ = " + U + " + " + W + " = ";
             // The value is only written to the report, not returned.
             double q_mol = U + W;
             respTemp += "\nq_mol = " + q_mol + " kJ/kMol";

@@ -352,11 +352,10 @@ namespace Thermal_Calculator
             foreach (var gasDict in gases)
             {
                 // With zero total mass or moles, this division gives NaN.
-                double ygas = gasDict.Value["Massa"] / massa_geral;
-                double xgas = gasDict.Value["kMols"] / mol_geral;
-                // The arguments go in as (x, y), but atualizaDataGrid_2 declares (y, x). The
-                // parameter order decides which column gets which fraction.
-                atualizaDataGrid_2(gasDict.Key, gasDict.Value,xgas,ygas);
+                double xgas = gasDict.Value["Massa"] / massa_geral;
+                double ygas = gasDict.Value["kMols"] / mol_geral;
+                // atualizaDataGrid_2 takes the molar fraction y before the mass fraction x.
+                atualizaDataGrid_2(gasDict.Key, gasDict.Value,ygas,xgas);
             }
 
 
@@ -369,12 +368,12 @@ namespace Thermal_Calculator
             var gasCv0 = gas["Cv0"];
             var massa = gas["Massa"];
             var mol = gas["kMols"];
-            var gasWRhoLiq = gas["rhoLiq"];
+            var gasRhoLiq = gas["rhoLiq"];
             var pi = gas["Pi"];
             var ti = gas["Ti"];
             var gasVolume = gas["Volume"];
 
-            misturagases_dataGrid.Items.Add(new { Fórmula = nome, kMols = mol, PressãoInicial = pi, TemperaturaInicial = ti, Cp0 = gasCp0, Cv0 = gasCv0, MM = gasM, Massa = massa, rhoLiq = gasWRhoLiq, y_gas = y, x_gas = x, Volume = gasVolume });
+            misturagases_dataGrid.Items.Add(new { Fórmula = nome, kMols = mol, PressãoInicial = pi, TemperaturaInicial = ti, Cp0 = gasCp0, Cv0 = gasCv0, MM = gasM, Massa = massa, rhoLiq = gasRhoLiq, y_gas = y, x_gas = x, Volume = gasVolume });
 
         }
 

@@ -199,16 +199,16 @@ namespace Thermal_Calculator
             double massa = double.Parse(massa_media.Text);
             string unidadeCombustivel = unidadeCombustivelCombobox.Text;
             string unidadeSaida = unidadesSaídaCombobox.Text;
-            double Calculo_Mair;
-            double AirFuel = 0;
-            var Mair_aux = CombustãoCompletaTeoricaObj.Teoricas(x, y, z, nitrogenio_comb, massa, metodo_calculo_massa, 1d);
+            double Vasao_comb;
+            double mcomb = 0;
+            var AC_teorico = CombustãoCompletaTeoricaObj.Teoricas(x, y, z, nitrogenio_comb, massa, metodo_calculo_massa, 1d);
             Passo_a_Passo.MensagemInicioIncompleta();
 
             if (vasãoCombustivelDadaCheckBox.IsChecked == true)
             {                          
-                Calculo_Mair = double.Parse(vasão_combustivel.Text);
-                Passo_a_Passo.VasãoCombustivel(unidadeCombustivel, unidadeSaida, Calculo_Mair, massa);
-                AirFuel = MisturasObj.ConversãoUnidade(massa, unidadeCombustivel, unidadeSaida, Calculo_Mair)[0];
+                Vasao_comb = double.Parse(vasão_combustivel.Text);
+                Passo_a_Passo.VasãoCombustivel(unidadeCombustivel, unidadeSaida, Vasao_comb, massa);
+                mcomb = MisturasObj.ConversãoUnidade(massa, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
                 Passo_a_Passo.MassaMolar(metodo_calculo_massa, massa, x, y, z, nitrogenio_comb);
             }
 
@@ -224,15 +224,15 @@ namespace Thermal_Calculator
             Passo_a_Passo.Produtos(kMols_CO2, kMols_CO, kMols_O2, d);
             Passo_a_Passo.EquilibrioQuimico(a, c, kMols_CO2, kMols_CO, kMols_O2, b, d, x, y, nitrogenio_comb);
             Passo_a_Passo.ArCombustivel(a, c, kMols_CO2, kMols_CO, kMols_O2, d, b, AC_mol, massa, AC_mass);
-            Passo_a_Passo.razão_estequiometrica(a, AirFuel);
+            Passo_a_Passo.razão_estequiometrica(a, mcomb);
 
             //Nova razão estequiometrica
-            double razao_estequiometrica_nova = ReaçãoObj.razão_estequiometrica(a, AirFuel);
+            double razao_estequiometrica_nova = ReaçãoObj.razão_estequiometrica(a, mcomb);
             
             if (vasãoCombustivelDadaCheckBox.IsChecked == true) Passo_a_Passo.novaRazãoEstequiometrica(a, c, kMols_CO2, kMols_CO, kMols_O2, d, b, razao_estequiometrica_nova);
            
             
-            Passo_a_Passo.RazãoArTeorico(Mair_aux, AC_mol);
+            Passo_a_Passo.RazãoArTeorico(AC_teorico, AC_mol);
             // Dew point is found from the H2O partial pressure: the H2O moles divided by the total
             // product moles, times the pressure. This call uses a fixed 101.3 kPa, while the
             // step-by-step report uses the P_atmosferica box.
@@ -241,11 +241,11 @@ namespace Thermal_Calculator
 
             Passo_a_Passo.TemperaturaOrvalho(b, new double[] { kMols_CO2, kMols_CO, kMols_O2, d, b }, double.Parse(P_atmosferica.Text));
 
-            string CalorificoType = comboBox_calorifico_estado_fisico.Text;
+            string estado_fisico_comb = comboBox_calorifico_estado_fisico.Text;
             // Both comparisons select the same analysis type; the second one reads
             // SelectedItem.ToString(), so it must include the ComboBoxItem prefix.
             if (tipo_analise_ComboBox.Text == "Calor liberado") CalorLiberado();
-            if (tipo_analise_ComboBox.SelectedItem.ToString() == "System.Windows.Controls.ComboBoxItem: Temperatura final") Passo_a_Passo.TemperaturaAdiabaticaChamada(double.Parse(T_combustivel.Text), double.Parse(T_ar.Text), getCombustiveis(), CalorificoType, a, c, kMols_CO2, kMols_CO, kMols_O2, d, b);
+            if (tipo_analise_ComboBox.SelectedItem.ToString() == "System.Windows.Controls.ComboBoxItem: Temperatura final") Passo_a_Passo.TemperaturaAdiabaticaChamada(double.Parse(T_combustivel.Text), double.Parse(T_ar.Text), getCombustiveis(), estado_fisico_comb, a, c, kMols_CO2, kMols_CO, kMols_O2, d, b);
 
 
 
@@ -276,17 +276,17 @@ namespace Thermal_Calculator
             double H2O = y * mcomb / 2.0;
             double OX = (2.0 * CO2 + H2O - z * mcomb) / 2.0;
             double N2 = 3.76 * OX + nitrogenio_comb * mcomb / 2.0;
-            double aux_null = 0;
+            double massaMolar_comb = 0;
 
-            // The values ending in _n are per kmol of fuel; AirFuel is therefore 1 whenever mcomb
+            // The values ending in _n are per kmol of fuel; comb_n is therefore 1 whenever mcomb
             // is nonzero.
-            double AirFuel = mcomb / mcomb;
+            double comb_n = mcomb / mcomb;
             double OX_n = OX / mcomb;
             double CO2_n = CO2 / mcomb;
             double N2_n = N2 / mcomb;
             double H2O_n = H2O / mcomb;
 
-            AirFuel = Math.Round(AirFuel, 3);
+            comb_n = Math.Round(comb_n, 3);
             OX_n = Math.Round(OX_n, 3);
             CO2_n = Math.Round(CO2_n, 3);
             N2_n = Math.Round(N2_n, 3);
@@ -303,20 +303,20 @@ namespace Thermal_Calculator
             // entered formula, it is rebuilt from its C, H, O and N atoms.
             if (metodo_calculo_massa == "tabelada")
             {
-                aux_null = double.Parse(massa_media.Text);
+                massaMolar_comb = double.Parse(massa_media.Text);
             }
 
             if (metodo_calculo_massa == "calculada")
             {
-                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
+                massaMolar_comb = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
             }
 
             PM_comb.CalculaX(getCombustiveis());
             PM_comb.CalculaY(getCombustiveis());
-            Passo_a_Passo.MassaMolar(metodo_calculo_massa, aux_null, x, y, z, nitrogenio_comb);
+            Passo_a_Passo.MassaMolar(metodo_calculo_massa, massaMolar_comb, x, y, z, nitrogenio_comb);
 
             double AC_mol = Math.Round(4.76 * OX / mcomb, 5); //a/f na relação molar
-            double AC_mass = Math.Round(AC_mol * Substâncias_obj.Mar_padrão / aux_null, 5); //    a/f na relação mássica
+            double AC_mass = Math.Round(AC_mol * Substâncias_obj.Mar_padrão / massaMolar_comb, 5); //    a/f na relação mássica
 
             //Output geral
             string reagentes = "Reagentes em kmols" + "\n" +
@@ -331,8 +331,8 @@ namespace Thermal_Calculator
             string result = reagentes + produtos + Reacao + Relacao_AC;
 
             var combustiveis = getCombustiveis();
-            string CalorificoType = comboBox_calorifico_estado_fisico.Text;
-            PM_comb.Entalpia_e_Energias(combustiveis, CalorificoType, AirFuel, OX_n, CO2_n, 0, 0, H2O_n, N2_n, x, y, aux_null);
+            string estado_fisico_comb = comboBox_calorifico_estado_fisico.Text;
+            PM_comb.Entalpia_e_Energias(combustiveis, estado_fisico_comb, comb_n, OX_n, CO2_n, 0, 0, H2O_n, N2_n, x, y, massaMolar_comb);
 
             teórica_textBlock.Text = result;
             if (tipo_analise_ComboBox.Text == "Calor liberado") CalorLiberado();
@@ -356,46 +356,46 @@ namespace Thermal_Calculator
             double mcomb = MisturasObj.ConversãoUnidade(Mcomb, unidadeCombustivel, unidadeSaida, Vasao_comb)[0];
             Passo_a_Passo.MassaMolar(metodo_calculo_massa, Mcomb, x, y, z, nitrogenio_comb);
 
-            double CH = Math.Round(mcomb * x, 5);
-            double O2 = Math.Round(y * mcomb / 2.0, 5);
+            double CO2 = Math.Round(mcomb * x, 5);
+            double H2O = Math.Round(y * mcomb / 2.0, 5);
             // The stoichiometric O2 is multiplied by the air ratio, where 1 means 100%. For CH4
             // with mcomb = 1 and a ratio of 1.5, O2_reagiu = 3, N2 = 11.28, and leftover O2 = (6 −
-            // 2 − 2)/2 = 1. The variable named O2 here holds the H2O moles.
-            double O2_reagiu = Math.Round((2.0 * CH + O2 - z * mcomb) / 2.0, 5) * percentual_estequiometrico;
+            // 2 − 2)/2 = 1.
+            double O2_reagiu = Math.Round((2.0 * CO2 + H2O - z * mcomb) / 2.0, 5) * percentual_estequiometrico;
             double N2 = Math.Round(3.76 * O2_reagiu + nitrogenio_comb * mcomb / 2.0, 5);
             // The excess O2 appears in the products: the O atoms supplied by the air and the fuel
             // minus those bound in CO2 and H2O, halved.
-            double O2_produto = Math.Round((2.0 * O2_reagiu + z * mcomb - 2.0 * CH - O2) / 2.0, 5);
+            double O2_produto = Math.Round((2.0 * O2_reagiu + z * mcomb - 2.0 * CO2 - H2O) / 2.0, 5);
 
             mcomb = Math.Round(mcomb, 3);
             O2_reagiu = Math.Round(O2_reagiu, 3);
-            CH = Math.Round(CH, 3);
+            CO2 = Math.Round(CO2, 3);
             O2_produto = Math.Round(O2_produto, 3);
             N2 = Math.Round(N2, 3);
-            O2 = Math.Round(O2, 3);
+            H2O = Math.Round(H2O, 3);
 
-            double aux_null = 0;
+            double massaMolar_comb = 0;
             if (metodo_calculo_massa == "tabelada")
             {
-                aux_null = double.Parse(massa_media.Text);
+                massaMolar_comb = double.Parse(massa_media.Text);
             }
 
             if (metodo_calculo_massa == "calculada")
             {
-                aux_null = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
+                massaMolar_comb = x * Substâncias_obj.MC + y * Substâncias_obj.MH + z * Substâncias_obj.MO + nitrogenio_comb * Substâncias_obj.MN2 / 2;
             }
 
             double AC_mol = Math.Round(4.76 * O2_reagiu / mcomb, 5); //a/f na relação molar
-            double AC_mass = Math.Round(AC_mol * Substâncias_obj.Mar_padrão / aux_null, 5); //    a/f na relação mássica
+            double AC_mass = Math.Round(AC_mol * Substâncias_obj.Mar_padrão / massaMolar_comb, 5); //    a/f na relação mássica
 
             //Output geral
             string reagentes = "Reagentes em kmols" + "\n" +
                                 "CxHy:" + mcomb.ToString() + "\n" +
                                 "(O2+ 3.76 N2):" + O2_reagiu.ToString();
             string produtos = "\n" + "Produtos em kmols" + "\n" + "CO2:" +
-                               CH.ToString() + "\n" + "O2:" + O2_produto.ToString() + "\n" + "N2:" + N2.ToString() + "\n" + "H2O" + O2.ToString();
+                               CO2.ToString() + "\n" + "O2:" + O2_produto.ToString() + "\n" + "N2:" + N2.ToString() + "\n" + "H2O" + H2O.ToString();
             string Reacao = "\n" + "Reação" + "\n" + mcomb.ToString() + "CxHy" + " +" + O2_reagiu.ToString() + "(O2+ 3.76 N2)" +
-             " -> " + CH.ToString() + "CO2" + " +" + O2_produto.ToString() + "O2" + " +" + N2.ToString() + "N2" + " +" + O2.ToString() + "H2O";
+             " -> " + CO2.ToString() + "CO2" + " +" + O2_produto.ToString() + "O2" + " +" + N2.ToString() + "N2" + " +" + H2O.ToString() + "H2O";
             string Relacao_AC = "\n\n" + "ACmol =" + AC_mol.ToString() + "kmol ar/kmol comb" + "\n" +
               "ACkg =" + AC_mass.ToString() + "kg ar/kg comb";
 
@@ -486,13 +486,13 @@ namespace Thermal_Calculator
                 if (double.TryParse(combustivel.Value["Cp"], out _) == false)
                 {
                     var parametroDeCalor = new Substâncias.Cp();
-                    if (double.TryParse(T_combustivel.Text, out double temperaturaAdiabatica) == false)
+                    if (double.TryParse(T_combustivel.Text, out double temperaturaCombustivel) == false)
                     {
-                        temperaturaAdiabatica = 298.15;
+                        temperaturaCombustivel = 298.15;
                         MessageBox.Show("Temperatura de combustivel setada em 298.15 K");
                     }
 
-                    cp = parametroDeCalor.CalculaCp(combustivel.Value["Fórmula"], temperaturaAdiabatica, combustivel.Value["Cp"], 298.15);
+                    cp = parametroDeCalor.CalculaCp(combustivel.Value["Fórmula"], temperaturaCombustivel, combustivel.Value["Cp"], 298.15);
                     combustiveis[combustivel.Key]["Cp"] = cp.ToString();
                 }
 
@@ -537,7 +537,7 @@ namespace Thermal_Calculator
 
             string[] remove = new[] { " ", "=", "ID", "Fórmula", "Fração", "Cx", "Hy", 
                 "Oz", "MassaMolar", "Hf", "{", "}", "Nitrogenio" }; //Removendo ID E Unecessarios
-            string[] MassaMolar_string = new string[6];
+            string[] valores = new string[6];
 
             double cx_aux = 0;
             double hy_aux = 0;
@@ -554,18 +554,18 @@ namespace Thermal_Calculator
                 // listed (Combustível, StateForm, massaKg, densidade, cp). The fixed indices below
                 // therefore depend on the property order and names used in addCombustivel.
                 // Changing either one, or an empty cp value, shifts every index.
-                MassaMolar_string = line.Split(remove, StringSplitOptions.RemoveEmptyEntries);
+                valores = line.Split(remove, StringSplitOptions.RemoveEmptyEntries);
                 // Substring(0, Length - 1) strips the trailing comma from each value.
-                string ID = MassaMolar_string[1].Substring(0, MassaMolar_string[1].Length - 1);
-                double fração = double.Parse(MassaMolar_string[2].Substring(0, MassaMolar_string[2].Length - 1));
-                double cx = double.Parse(MassaMolar_string[3].Substring(0, MassaMolar_string[3].Length - 1));
-                double hy = double.Parse(MassaMolar_string[4].Substring(0, MassaMolar_string[4].Length - 1));
-                double oz = double.Parse(MassaMolar_string[5].Substring(0, MassaMolar_string[5].Length - 1));
+                string ID = valores[1].Substring(0, valores[1].Length - 1);
+                double fração = double.Parse(valores[2].Substring(0, valores[2].Length - 1));
+                double cx = double.Parse(valores[3].Substring(0, valores[3].Length - 1));
+                double hy = double.Parse(valores[4].Substring(0, valores[4].Length - 1));
+                double oz = double.Parse(valores[5].Substring(0, valores[5].Length - 1));
                 // Nitrogenio is the last property in the anonymous object, so its value has no
                 // trailing comma and is taken whole.
-                double n = double.Parse(MassaMolar_string[16].Substring(0, MassaMolar_string[16].Length));
-                double massaMolar = double.Parse(MassaMolar_string[6].Substring(0, MassaMolar_string[6].Length - 1));
-                double Hf = double.Parse(MassaMolar_string[7].Substring(0, MassaMolar_string[7].Length - 1));
+                double n = double.Parse(valores[16].Substring(0, valores[16].Length));
+                double massaMolar = double.Parse(valores[6].Substring(0, valores[6].Length - 1));
+                double Hf = double.Parse(valores[7].Substring(0, valores[7].Length - 1));
 
                 // The averages are weighted by kmol. For example, 0.5 kmol CH4 plus 0.5 kmol C2H6
                 // gives x = (0.5·1 + 0.5·2)/1 = 1.5 and y = (0.5·4 + 0.5·6)/1 = 5.
@@ -617,7 +617,7 @@ namespace Thermal_Calculator
             if (double.TryParse(mols_produto.Text, out var numeroMols))
             {
                 string comboBoxFormula = comboBox_Produto.SelectedItem.ToString();
-                comboBoxFormula = MisturasObj.Subscript_para_lowercase(comboBoxFormula);
+                comboBoxFormula = MisturasObj.Subscript_para_normal(comboBoxFormula);
 
                 string formula = comboBoxFormula.Split("ComboBoxItem: ")[1];
 
@@ -699,7 +699,7 @@ namespace Thermal_Calculator
         private void addCombustivelButton(object sender, RoutedEventArgs e)
         {
             string combustivel = comboBox_Combustivel.SelectedItem.ToString();
-            if (double.TryParse(fração_combustivel.Text, out var number1))
+            if (double.TryParse(fração_combustivel.Text, out var fração))
             {
                 Dictionary<string, double> formula_comb = MisturasObj.FormulaCxHyOz(combustivel);
     
@@ -719,15 +719,15 @@ namespace Thermal_Calculator
                 double MassaKg = 0;
                 if (base_fracao == "m3 liquid")
                 {
-                    MassaKg = number1 * densidade;
-                    number1 = number1 * densidade / massaMol_comb;
+                    MassaKg = fração * densidade;
+                    fração = fração * densidade / massaMol_comb;
                 }
                 if (base_fracao == "kMol")
                 {
-                    MassaKg = number1 * massaMol_comb;
+                    MassaKg = fração * massaMol_comb;
                 }
 
-                addCombustivel(combustivel, number1, formula_comb, massaMol_comb, hfMol_comb, estado_fisico_comb, MassaKg, densidade, cp);
+                addCombustivel(combustivel, fração, formula_comb, massaMol_comb, hfMol_comb, estado_fisico_comb, MassaKg, densidade, cp);
             }
             else
             {
@@ -783,13 +783,13 @@ namespace Thermal_Calculator
                 d = Math.Round(3.76 * c + nitrogenio_comb * a / 2.0, 5);
             }
 
-            string CalorificoType = comboBox_calorifico_estado_fisico.Text;
+            string estado_fisico_comb = comboBox_calorifico_estado_fisico.Text;
 
             // Heat rejected is reported only when all three temperatures parse; otherwise nothing
             // happens.
             if (double.TryParse(T_produtos.Text, out var Tprod) && double.TryParse(T_combustivel.Text, out var Tcomb) && double.TryParse(T_ar.Text, out var Tar))
             {
-                Passo_a_Passo.PotenciaRejeitadaComoCalor(Tcomb, Tar, Tprod, getCombustiveis(), CalorificoType, a, c, kMols_CO2, kMols_CO, kMols_O2, d, b);
+                Passo_a_Passo.PotenciaRejeitadaComoCalor(Tcomb, Tar, Tprod, getCombustiveis(), estado_fisico_comb, a, c, kMols_CO2, kMols_CO, kMols_O2, d, b);
             }
 
 

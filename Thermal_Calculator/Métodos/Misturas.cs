@@ -312,7 +312,7 @@ namespace Thermal_Calculator.Métodos
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public string Subscript_para_lowercase(string str)
+        public string Subscript_para_normal(string str)
         {
             // Characters other than subscript digits are copied unchanged, so "CO₂" becomes "CO2".
             String a = "";

@@ -332,7 +332,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
             texto += "γO2 * (hf0 + Δh)O2 + γN2 * (hf0 + Δh)N2}_reagentes ) / n_comb =";
             texto += "\n  = ({"+γCO2prodPad+" * (" + EntalpiaObj2.CO2(T_produtos)+ " + " + hf_CO2_gas + ") + "+ γCOprodPad + " * (" + EntalpiaObj2.CO(T_produtos) +" + " + hf_CO_gas + ") + "+γArProdPad + " * (" + EntalpiaObj2.O2(T_produtos) +" + " + hf_O2 + ") + "+γNPad + " * (" + EntalpiaObj2.N2(T_produtos) +" + " + hf_N2 + ") + "+γH2OprodPad + " * (" + EntalpiaObj2.H2O(T_produtos) +" + " + hf_H2O_gas + ")}";
             texto += " - {";
-            double va1 = 0.0;
+            double H_reagentes = 0.0;
             foreach (KeyValuePair<string, Dictionary<string, string>> entrada in combustiveis)
             {               
                 //Acrescentando um somatório simples que na realidade serve mais para questões de estilo
@@ -350,18 +350,18 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 somatorio += multiplicador_mi * (hf_Comb + temp_i);
                 //Continuação montagem do relatorio
                 texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["Cp"])) + "*"+ Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
-                va1 += somatorio;
+                H_reagentes += somatorio;
             }
             texto += γArPad + " * (" +EntalpiaObj2.O2(T_ar)+ " + " + hf_O2 + ") + "+γNPad + " * (" +EntalpiaObj2.N2(T_ar)+" + " + hf_N2 + ")}) / " +γcomb+ "    [kJ/kMol]";
-            // This overwrites va1 with the total reactant enthalpy per kmol of fuel. Because γcomb
+            // This overwrites H_reagentes with the total reactant enthalpy per kmol of fuel. Because γcomb
             // is 1 after normalisation, the fuel sum enters without scaling. The air side uses the
             // O2 moles as γArPad, and the N2 moles are taken from the product N2 count.
-            va1 = γcomb * va1 + γArPad * (hf_O2 + EntalpiaObj2.O2(T_ar)) + γNPad * (hf_N2 + EntalpiaObj2.N2(T_ar));
+            H_reagentes = γcomb * H_reagentes + γArPad * (hf_O2 + EntalpiaObj2.O2(T_ar)) + γNPad * (hf_N2 + EntalpiaObj2.N2(T_ar));
             // The heat term is products minus reactants. O2 in the products is counted at
             // γArProdPad, which is the normalised γArprod parameter.
-            double va2 = (γCO2prodPad * (EntalpiaObj2.CO2(T_produtos) + hf_CO2_gas) + γCOprodPad * (EntalpiaObj2.CO(T_produtos) + hf_CO_gas) + γArProdPad * (EntalpiaObj2.O2(T_produtos) + hf_O2) + γNPad * (EntalpiaObj2.N2(T_produtos) + hf_N2) + γH2OprodPad * (EntalpiaObj2.H2O(T_produtos) + hf_H2O_gas)) - va1;
-            texto += "\n\n(Q-W)/n_comb = " + va2 + " kJ/Kmol_comb";
-            texto += "\n<print><!real!>" + "Δh = " + va2 + " kJ/Kmol_comb";
+            double deltaH = (γCO2prodPad * (EntalpiaObj2.CO2(T_produtos) + hf_CO2_gas) + γCOprodPad * (EntalpiaObj2.CO(T_produtos) + hf_CO_gas) + γArProdPad * (EntalpiaObj2.O2(T_produtos) + hf_O2) + γNPad * (EntalpiaObj2.N2(T_produtos) + hf_N2) + γH2OprodPad * (EntalpiaObj2.H2O(T_produtos) + hf_H2O_gas)) - H_reagentes;
+            texto += "\n\n(Q-W)/n_comb = " + deltaH + " kJ/Kmol_comb";
+            texto += "\n<print><!real!>" + "Δh = " + deltaH + " kJ/Kmol_comb";
             List<String> linhasRelatorio = new List<String> { texto };
             System.IO.File.AppendAllLines("relatórioTemp", linhasRelatorio);
         }
@@ -414,7 +414,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 texto += "γ" + entrada.Key + " * (hf0 + Δh)" + entrada.Key + " + ";
             }
             texto += "γO2 * (hf0 + Δh)O2 + γN2 * (hf0 + Δh)N2 ) / n_comb = ";
-            double va1 = 0.0;
+            double H_reagentes = 0.0;
             foreach (KeyValuePair<string, Dictionary<string, string>> entrada in combustiveis)
             {
                 //Acrescentando um somatório simples que na realidade serve mais para questões de estilo
@@ -432,23 +432,23 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 somatorio += multiplicador_mi * (hf_Comb + temp_i);
                 //Continuação montagem do relatorio
                 texto += multiplicador_mi + "* [" + hf_i + " + " + (Double.Parse(entrada.Value["Cp"])) + "*" + Double.Parse(entrada.Value["MM"]) + " * (" + (T_combustivel) + " - 298.15)] + ";
-                va1 += somatorio;
+                H_reagentes += somatorio;
             }
             texto += γArPad + " * (" + EntalpiaObj.O2(T_ar) + " + " + hf_O2 + ") + " + γNPad + " * (" + EntalpiaObj.N2(T_ar) + " + " + hf_N2 + ")}) / " + γcomb + "    [kJ/kMol]";
-            va1 += γArPad * (hf_O2 + EntalpiaObj.O2(T_ar)) + γNPad * (hf_N2 + EntalpiaObj.N2(T_ar));
-            // γcomb is already 1, so this division does not change va1 unless the rounded γcomb is
-            // not 1.
-            va1 /= γcomb;
-            texto += "\nH{r} = " + va1 + " kJ/kMol";
+            H_reagentes += γArPad * (hf_O2 + EntalpiaObj.O2(T_ar)) + γNPad * (hf_N2 + EntalpiaObj.N2(T_ar));
+            // γcomb is already 1, so this division does not change H_reagentes unless the rounded
+            // γcomb is not 1.
+            H_reagentes /= γcomb;
+            texto += "\nH{r} = " + H_reagentes + " kJ/kMol";
             //---------------------Calculo h produtos------------------
             double γN2_prod = γCO2prodPad + γCOprodPad + γArProdPad + γNPad + γH2OprodPad;
             texto += "\n\nConsiderando todos os produtos N2 temos:\nn_N2 = " + γCO2prodPad + "+" + γCOprodPad + "+" + γArProdPad + "+" + γNPad + "+" + γH2OprodPad + " = " + γN2_prod + " kMol";
             texto += "\n\n [" + γCO2prodPad + "*ΔhCO2 + " + γCOprodPad + "*ΔhCO + " + γArProdPad + "*ΔhO2 + " + γNPad + "*ΔhN2 + " + γH2OprodPad + "*ΔhH2O]_produtos = h{r} - (" + γCO2prodPad + "*hf0CO2 + " + γCOprodPad + "*hf0CO + " + γH2OprodPad + "*hf0H2O";
-            texto += "\n = " + va1 + " - (" + γCO2prodPad + "*" + hf_CO2_gas + " + " + γCOprodPad + "*" + hf_CO_gas + " + " + γH2OprodPad + "*" + hf_H2O_gas + ")";
+            texto += "\n = " + H_reagentes + " - (" + γCO2prodPad + "*" + hf_CO2_gas + " + " + γCOprodPad + "*" + hf_CO_gas + " + " + γH2OprodPad + "*" + hf_H2O_gas + ")";
             // In an adiabatic flame, H_products = H_reactants. Moving the product formation
             // enthalpies to the other side leaves the sensible enthalpy that the products must
             // absorb.
-            double prodI = va1 - (γCO2prodPad * hf_CO2_gas + γCOprodPad * hf_CO_gas + γH2OprodPad * hf_H2O_gas);
+            double prodI = H_reagentes - (γCO2prodPad * hf_CO2_gas + γCOprodPad * hf_CO_gas + γH2OprodPad * hf_H2O_gas);
             texto += "\n [" + γCO2prodPad + "*ΔhCO2 + " + γCOprodPad + "*ΔhCO + " + γArProdPad + "*ΔhO2 + " + γNPad + "*ΔhN2 + " + γH2OprodPad + "*ΔhH2O]_produtos = " + prodI + " kJ/kMol combustível";
             // prodIII is the sensible enthalpy per kmol if the whole product gas is treated as N2.
             // It is used only to seed the temperature search.
@@ -735,17 +735,17 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                 return ispolon;
             }
             //------------------- Entalpia_e_Energias -----------------------------------
-            public void Entalpia_e_Energias(Dictionary<string, Dictionary<string, string>> combustiveis, string estado_fisico_comb, double γCOrep, double γO2rep, double γCO2Produto, double γCOProduto, double γO2Produto, double γH2OGasProduto, double γN2Produto, double x, double y, double massa_comb)
+            public void Entalpia_e_Energias(Dictionary<string, Dictionary<string, string>> combustiveis, string estado_fisico_comb, double γcomb, double γO2rep, double γCO2Produto, double γCOProduto, double γO2Produto, double γH2OGasProduto, double γN2Produto, double x, double y, double massa_comb)
             {
-                double hrp = 0.0;
-                double hrp_ = 0.0;
+                double hrp0_PCI = 0.0;
+                double hrp0_PCS = 0.0;
                 double hf0 = 0.0;
 
                 Dictionary<string, double> hf_LIQ = SubstânciasObj.hf_LIQ();
                 Dictionary<string, double> hf_GAS = SubstânciasObj.hf_GAS();
                 //Entalpias de formação para os produtos
                 
-                γCOrep = Math.Round(γCOrep, 3);
+                γcomb = Math.Round(γcomb, 3);
                 γO2rep = Math.Round(γO2rep, 3);
                 γCOProduto = Math.Round(γCOProduto, 3);
                 γCO2Produto = Math.Round(γCO2Produto, 3);
@@ -767,13 +767,13 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
 
 
 
-                hrp = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_gas) / γCOrep;
-                hrp_ = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_liq) / γCOrep;
+                hrp0_PCI = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_gas) / γcomb;
+                hrp0_PCS = (γCOProduto * hf_CO_gas + γCO2Produto * hf_CO2_gas + γO2Produto * hf_O2 + γN2Produto * hf_N2 + γH2OGasProduto * hf_H2O_liq) / γcomb;
 
 
                 string texto = "\n\n\n\n\nCALCULANDO OS hrp SUPERIOR E INFERIOR \n" +
                     " ΔHformação:\n:";
-                double va2 = 0.0;
+                double hf_mistura = 0.0;
                 double total_x = 0;
                 //Calcula a entalpia dos reagentes, usando següencia de procedimentos para calculo da entalpia de formação e energia liberada em reação a combustão para mistura de gases/lídos/sólidos.
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
@@ -787,15 +787,15 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                     texto += "Δhf[" + entrada_usuario.Key + "] = " + hf_Comb + " kJ/kmol; ";
                     // Each fuel's formation enthalpy is weighted by its share of the "kMols"
                     // total. The result is the mixture's hf0 per kmol of fuel.
-                    va2 += (Double.Parse(entrada_usuario.Value["kMols"])/total_x) * hf_Comb;
+                    hf_mistura += (Double.Parse(entrada_usuario.Value["kMols"])/total_x) * hf_Comb;
                 }
                 texto += "\nΔhf[O2] = " + hf_O2 + " kJ/kmol; Δhf[N2] = " + hf_N2 + " kJ/kmol; Δhf[CO2] = " + hf_CO2_gas + " kJ/kmol; Δhf[CO] = " + hf_CO_gas + " kJ/kmol; ";
                 texto += "\nΔhf[H2Oliq] = " + hf_H2O_liq + " kJ/kmol; Δhf[H2Ogas] = " + hf_H2O_gas + " kJ/kmol; \n";
-                // Dividing by γCOrep gives the result per kmol of fuel, and γCOrep carries the
-                // fuel moles here. A value of 0 gives infinity or NaN.
-                hf0 = (γCOrep * va2 + γO2rep * hf_O2 + γN2Produto * hf_N2) / γCOrep;
-                double hrp_inf = hrp - hf0;
-                double hrp_sup = hrp_ - hf0;
+                // Dividing by γcomb, the fuel moles, gives the result per kmol of fuel. A value of 0
+                // gives infinity or NaN.
+                hf0 = (γcomb * hf_mistura + γO2rep * hf_O2 + γN2Produto * hf_N2) / γcomb;
+                double hrp_inf = hrp0_PCI - hf0;
+                double hrp_sup = hrp0_PCS - hf0;
                 texto += "\n hf0 dos reagente:\n hf0,reag = (";
                 foreach (KeyValuePair<string, Dictionary<string, string>> entrada_usuario in combustiveis)
                 {
@@ -812,7 +812,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                     " hf0,prod = ";
                 //Entalpia dos Produtos
                 texto += "(γCO2 * hf[CO2] + γCO * hf[CO] + γO2 * hf[O2] + γN2 * hfN2 + γHO2 * hf[H2O,gas]) / γcomb \n" +
-                    " hf0,prod = " + hrp + "kJ/kmol comb\n";
+                    " hf0,prod = " + hrp0_PCI + "kJ/kmol comb\n";
                 //Relatorio final------------------
                 texto += "hrp_inferior = hf0_prod - hr0_reag = ";
                 texto += hrp_inf + " kJ/kmol comb\n";
@@ -823,7 +823,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Combustão
                     " hf0,prod = ";
                 //Entalpia dos Produtos
                 texto += "(γCO2 * hf[CO2] + γCO * hf[CO] + γO2 * hf[O2] + γN2 * hfN2 + γHO2 * hf[H2O,liq]) / γcomb \n" +
-                        " hf0,prod = " + hrp_ + "kJ/kmol comb\n";
+                        " hf0,prod = " + hrp0_PCS + "kJ/kmol comb\n";
                 //Relatorio final------------------
                 texto += "hrp_superior = hf0_prod - hr0_reag = ";
                 texto += hrp_sup + " kJ/kmol comb\n";

@@ -163,7 +163,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
             // = 20.80 kJ/(kmol·K).
             double Cv_mol = Cp * M - Ru;
             // Weighted by mole fraction, so the sum over gases is per kmol of mixture.
-            double adall = Cv_mol * y * (T2 - T1);
+            double deltaU = Cv_mol * y * (T2 - T1);
 
             string respTemp = "\nCv_mol = Cp[" + nome + "] * M - 8.314 = " + Cp + " * " + M + " - 8.314 = " + Cv_mol + "kJ/Kmol K";
             respTemp += "\n ΔU[" + nome + "] = Cv_mol * Y[" + nome + "] * DeltaT = " + Cv_mol + "*" + y + " * (" + T2 + "-" + T1 + ")";
@@ -172,7 +172,7 @@ namespace Thermal_Calculator.Métodos.Relatorio.Mistura_gases
             System.IO.File.AppendAllLines(@"relatórioTemp", textTemp);
 
 
-            return adall;
+            return deltaU;
 
         }
 
